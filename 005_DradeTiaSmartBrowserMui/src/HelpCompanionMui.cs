@@ -1,0 +1,37 @@
+using Ac.Mui;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace DradeTia.SmartBrowser.Mui
+{
+	public static class SmartBrowserMui
+	{
+		/// <summary>
+		/// NoInlining keeps this frame intact so assembly lookups inside resolve as written, not
+		/// against whichever method inlined it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetString(string mlCode, string defaultValue = "")
+		{
+			return Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetString(string name, object[] arguments)
+		{
+			// Texts resolve against the caller's assembly here, unlike the other overload, which
+			// uses this assembly.
+			return Localization.GetString(Assembly.GetCallingAssembly(), name, arguments);
+		}
+
+		public static void SetControlsText(Control container)
+		{
+			Localization.SetControlsText(container);
+		}
+	}
+
+	public class SmartBrowserMuiHack
+	{
+	}
+}

@@ -1,0 +1,103 @@
+using System;
+using DradeTia.CommonControls.UI.TreeConfiguration.Classes;
+using DradeTia.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
+using DradeTia.Revit.FramingDimensioning.WindowSettings.MVVM.View.Elements.AppliedElementTypes.Rules.Base;
+using DradeTia.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
+using DradeTia.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
+using DradeTia.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
+
+namespace DradeTia.Revit.FramingExtensions4D.Forms
+{
+    /// <summary>
+    /// Tab provider for the dimensioning priority page. Its side image follows the selected
+    /// priority item.
+    /// </summary>
+    public class DimensionPriorityTabProvider : TreeViewTabProviderBase
+    {
+
+        public DimensionPriorityTabProvider() : base()
+        {
+
+            TAG = "DimensioningPriority";
+            DisplayName = "Dimensioning Priority and Notes";
+            TabOutterImage = @"pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\DimensionPrioritySide.png";
+            TabInnerImage = @"pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tabs\DimensioningPriority.png";
+
+        }
+
+        /// <summary>
+        /// Called by reflection from SettingsChangeed with the shared settings. It builds the side
+        /// image name from the selected priority entry. For example, a selected WallSection gives
+        /// "DimensionPrioritySideWS.png".
+        /// </summary>
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+            try
+            {
+                // This base name is kept when nothing is selected or the item type has no case, so
+                // the plain side image is shown.
+                string ss = "DimensionPrioritySide";
+                try
+                {
+
+                    // Find returns only the first selected entry. When several entries are
+                    // selected, the later ones do not affect the image.
+                    var lo = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
+                    if (lo != null)
+                    {
+                        switch (lo.Item)
+                        {
+                            case (DimensionableItemType.Hole):
+                                ss = $"{ss}HE";
+                                break;
+                            case (DimensionableItemType.OpeningOnly):
+                                ss = $"{ss}OO";
+                                break;
+                            case (DimensionableItemType.House):
+                                ss = $"{ss}HH";
+                                break;
+                            case (DimensionableItemType.RafterSeat) :
+                                ss = $"{ss}RB";
+                                break;
+                            case (DimensionableItemType.WallSection) :
+                                ss = $"{ss}WS";
+                                break;
+                            case (DimensionableItemType.ProfileChange) :
+                                ss = $"{ss}PC";
+                                break;
+                            case (DimensionableItemType.Notch) :
+                                ss = $"{ss}HE";
+                                break;
+                            case (DimensionableItemType.TendoneLink) :
+                                ss = $"{ss}TD";
+                                break;
+                            case (DimensionableItemType.StandardCut) :
+                                ss = $"{ss}SC";
+                                break;
+                            case (DimensionableItemType.NonStandardCut):
+                                ss = $"{ss}NC";
+                                break;
+                        }
+
+                    }
+
+                }
+                catch (Exception ex)
+                {
+
+                }
+
+                // This assignment sits outside the inner try, so a failure while reading the
+                // selection still falls back to the base image.
+                TabOutterImage = $@"pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\{ss}.png";
+
+            }
+            catch (Exception ex)
+            {
+
+
+            }
+        }
+
+    }
+}

@@ -1,0 +1,37 @@
+using DradeTia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using DradeTia.Revit.FramingExtensions4D.Classes.CNC.Settings.Nailing;
+using DradeTia.Revit.FramingExtensions4D.Classes.Utils;
+using System.Text;
+
+namespace DradeTia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
+{
+    public class InteriorSheatingNailingTab : MouseMoveChangeImageTabBase
+    {
+        /// <summary>
+        /// The caption and group box texts are passed in as localization keys with defaults, so one
+        /// class serves several sheathing sides.
+        /// </summary>
+        public InteriorSheatingNailingTab(
+            string displayNameMlCode, string displayNameDefault, string groupBoxNameMlCode, string groupBoxNameDefault
+            ) : base()
+        {
+            TAG = "InteriorSheatingNailingTab";
+            DisplayName = FramingLocalizationUtils.GetString(displayNameMlCode, displayNameDefault);
+            GroupBoxDisplayName = FramingLocalizationUtils.GetString(groupBoxNameMlCode, groupBoxNameDefault);
+
+            BaseImagePath = @"pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\CNC\";
+            BaseImageName = @"CNC_Nailing_Tab1";
+
+            SetDefaultImages();
+        }
+
+        /// <summary>
+        /// Accepts the settings but currently changes nothing.
+        /// </summary>
+        public void RefreshTabImages(AdvancedConfigVM settings)
+        {
+
+        }
+
+    }
+}
