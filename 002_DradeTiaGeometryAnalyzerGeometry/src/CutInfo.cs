@@ -1,0 +1,10 @@
+namespace DradeTia.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+
+    public class FaceInfo
+    {
+    }
+}
