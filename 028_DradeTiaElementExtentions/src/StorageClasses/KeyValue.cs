@@ -1,0 +1,8 @@
+namespace DradeTia.ElementExtentions.StorageClasses;
+
+/// <summary>
+/// A setting stored on an element.
+/// </summary>
+public class KeyValue
+{
+}
