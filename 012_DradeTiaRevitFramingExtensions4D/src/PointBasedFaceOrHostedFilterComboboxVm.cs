@@ -6,7 +6,7 @@ using DradeTia.Common.Model;
 using DradeTia.CommonControls.UI;
 using DradeTia.CommonControls.UI.DisplayModel;
 using DradeTia.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
-using DradeTia.Revit.FramingExtensions4D.Classes.Services;
+using Localization = Ac.Mui.Localization;
 
 namespace DradeTia.Revit.FramingExtensions4D;
 

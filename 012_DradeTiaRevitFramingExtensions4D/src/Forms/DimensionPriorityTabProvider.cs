@@ -1,7 +1,6 @@
 using System;
 using DradeTia.CommonControls.UI.TreeConfiguration.Classes;
 using DradeTia.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
-using DradeTia.Revit.FramingDimensioning.WindowSettings.MVVM.View.Elements.AppliedElementTypes.Rules.Base;
 using DradeTia.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using DradeTia.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using DradeTia.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;

@@ -1,4 +1,3 @@
-using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.RuleVMs.CommonData;
 using DradeTia.Revit.FramingExtensions4D.Forms.RP;
 
 namespace DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel

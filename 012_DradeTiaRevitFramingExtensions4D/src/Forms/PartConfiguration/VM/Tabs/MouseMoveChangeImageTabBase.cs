@@ -33,6 +33,14 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             : base(addTabAction, removeTabAction)
         { }
 
+        public MouseMoveChangeImageTabBase(
+            WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+            WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab,
+            WeakFunc<bool> canRemoveTab)
+            : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        { }
+
         #region <<[ Image Change ]>>
         /// <summary>
         /// Restores the pictures with no option suffix, e.g. stem "X" gives "X_2D.png" and

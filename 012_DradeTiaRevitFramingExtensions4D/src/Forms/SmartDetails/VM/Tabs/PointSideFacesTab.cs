@@ -1,5 +1,6 @@
 using DradeTia.CommonControls.UI.TreeConfiguration.Classes;
 using DradeTia.Revit.FramingExtensions4D.Classes.Utils;
+using DradeTia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using DradeTia.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Runtime.InteropServices;

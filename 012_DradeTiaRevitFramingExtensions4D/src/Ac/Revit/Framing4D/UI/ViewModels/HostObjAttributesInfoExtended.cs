@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 
 using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
-using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.FrameSectionFinishing;
 using DradeTia.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 
 using WFImage = System.Drawing.Image;

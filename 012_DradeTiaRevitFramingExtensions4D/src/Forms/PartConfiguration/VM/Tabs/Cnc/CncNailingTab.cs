@@ -1,6 +1,5 @@
 using Ac.Mui;
 using DradeTia.Revit.FramingExtensions4D.Classes.CNC;
-using DradeTia.Revit.FramingExtensions4D.Classes.CNC.Settings.Nailing;
 using DradeTia.Revit.FramingExtensions4D.Classes.Utils;
 using System.Text;
 

@@ -1,5 +1,4 @@
 using DradeTia.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
-using DradeTia.Revit.FramingExtensions4D.Classes.CNC.Settings.Nailing;
 using DradeTia.Revit.FramingExtensions4D.Classes.Utils;
 using System.Text;
 

@@ -1,0 +1,11 @@
+using System;
+
+namespace DradeTia.Revit.FramingExtensions4D.Annotations;
+
+/// <summary>
+/// Marks a method that raises PropertyChanged for the property named by its argument.
+/// </summary>
+[AttributeUsage(AttributeTargets.Method)]
+public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
+{
+}

@@ -1,0 +1,7 @@
+namespace DradeTia.Revit.FramingExtensions4D.Forms.RP
+{
+    public class RuleParameterExtended
+    {
+        public object ValueObject { get; set; }
+    }
+}
