@@ -1,0 +1,8 @@
+namespace DradeTia.Wpf.Extensions;
+
+/// <summary>
+/// Created only so that the runtime loads this assembly at start-up (see Preloader).
+/// </summary>
+public class WpfStylesPreload
+{
+}

@@ -1,0 +1,8 @@
+namespace DradeTia.Wpf.Controls;
+
+/// <summary>
+/// Created only so that the runtime loads this assembly at start-up (see Preloader).
+/// </summary>
+public class Preload
+{
+}

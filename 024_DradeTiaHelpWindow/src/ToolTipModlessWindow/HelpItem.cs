@@ -1,0 +1,8 @@
+namespace DradeTia.HelpWindow.ToolTipModlessWindow;
+
+/// <summary>
+/// Created only so that the runtime loads this assembly at start-up (see Preloader).
+/// </summary>
+public class HelpItem
+{
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Linq;
+using DradeTia.Wpf.Preload;
+using Xunit;
+
+namespace DradeTia.Tests;
+
+public class PreloadTests
+{
+    [Fact]
+    public void Preloader_LoadsEveryPreloadedAssembly()
+    {
+        Preloader.Load();
+
+        var loaded = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name).ToList();
+        Assert.All(new[]
+        {
+            "DradeTia.Wpf.Extensions", "DradeTia.Wpf.Styles", "DradeTia.Wpf.Controls", "DradeTia.Wpf.Common",
+            "Ac.WpfControls", "DradeTia.TreeListViewControl", "DradeTia.HelpWindow",
+            "DradeTia.Microsoft.Xaml.Behaviors", "DradeTia.DataAnalytics",
+        }, name => Assert.Contains(name, loaded));
+    }
+}
