@@ -7,8 +7,6 @@ using DradeTia.Utilities.WebUtils;
 using System.Xml.Serialization;
 using DradeTia.Utilities.SerializationUtils;
 using System.Windows.Forms;
-using DradeTia.Utilities.WindowsFormsUtils;
-using DradeTia.Utilities.RevitProductUtils;
 using DradeTia.Utilities.FileUtils;
 
 namespace DradeTia.Utilities.AppDomainUtils

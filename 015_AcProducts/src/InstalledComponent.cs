@@ -1,0 +1,7 @@
+namespace Ac.Products
+{
+    public class InstalledComponent
+    {
+        public string Id { get; set; }
+    }
+}
