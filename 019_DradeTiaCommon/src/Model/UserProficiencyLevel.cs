@@ -1,0 +1,7 @@
+namespace DradeTia.Common.Model;
+
+public enum UserProficiencyLevel
+{
+    Standart,
+    Advanced
+}
