@@ -36,10 +36,11 @@ namespace DradeTia.Utilities.SerializationUtils
         }
 
         /// <summary>
-        /// Overwrites an existing file.
+        /// Overwrites an existing file and makes a missing folder.
         /// </summary>
         public static void SerializeXml(object obj, string filePath)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(filePath));
             using (var stream = new FileStream(filePath, FileMode.Create))
             {
                 new XmlSerializer(obj.GetType()).Serialize(stream, obj);
