@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DradeTia.Wpf.Preload;
+using DradeTia.Wpf.Styles;
 using Xunit;
 
 namespace DradeTia.Tests;
@@ -19,5 +20,15 @@ public class PreloadTests
             "Ac.WpfControls", "DradeTia.TreeListViewControl", "DradeTia.HelpWindow",
             "DradeTia.Microsoft.Xaml.Behaviors", "DradeTia.DataAnalytics",
         }, name => Assert.Contains(name, loaded));
+    }
+
+    [Fact]
+    public void AvailableThemeResources_HoldsTheCommonThemeAndOneThemePerType()
+    {
+        var themes = new AvailableThemeResources();
+
+        Assert.IsType<CommonTheme>(themes.CommonResources);
+        Assert.IsType<LightTheme>(themes.ThemesResources[ThemeType.Light]);
+        Assert.IsType<DarkTheme>(themes.ThemesResources[ThemeType.Dark]);
     }
 }
