@@ -1,7 +1,4 @@
-using System.Reflection;
-using System.Runtime.CompilerServices;
-
-using Ac.Mui;
+using DradeTia.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace DradeTia.Revit.FramingExtensions4D.Resources.ML;
 
@@ -10,9 +7,8 @@ public static class SmartAssembliesML
     /// <summary>
     /// The text from this assembly's resources, else the code itself.
     /// </summary>
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetString(string mlCode)
     {
-        return Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, mlCode);
+        return mlCode.GetString();
     }
 }
