@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.CompilerServices;
@@ -22,14 +24,8 @@ namespace Ac.Mui
 
         public static string GetString(Assembly assembly, string mlCode, string defaultValue)
         {
-            foreach (string resourceName in assembly.GetManifestResourceNames())
+            foreach (var resourceManager in GetResourceManagers(assembly))
             {
-                if (!resourceName.EndsWith(".resources"))
-                {
-                    continue;
-                }
-
-                var resourceManager = new ResourceManager(resourceName.Substring(0, resourceName.Length - ".resources".Length), assembly);
                 if (resourceManager.GetObject(mlCode) is string text)
                 {
                     return text;
@@ -37,6 +33,28 @@ namespace Ac.Mui
             }
             return defaultValue;
         }
+
+        /// <summary>
+        /// One manager per .resources of the assembly, made on the first look-up so that each
+        /// resource set is read once.
+        /// </summary>
+        private static List<ResourceManager> GetResourceManagers(Assembly assembly)
+        {
+            lock (ResourceManagers)
+            {
+                if (!ResourceManagers.TryGetValue(assembly, out var managers))
+                {
+                    managers = assembly.GetManifestResourceNames()
+                        .Where(name => name.EndsWith(".resources"))
+                        .Select(name => new ResourceManager(name.Substring(0, name.Length - ".resources".Length), assembly))
+                        .ToList();
+                    ResourceManagers.Add(assembly, managers);
+                }
+                return managers;
+            }
+        }
+
+        private static readonly Dictionary<Assembly, List<ResourceManager>> ResourceManagers = new Dictionary<Assembly, List<ResourceManager>>();
 
         /// <summary>
         /// Formats the text, or the name itself when no text exists, with the arguments.
