@@ -1,4 +1,5 @@
 using System;
+using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
@@ -8,6 +9,7 @@ namespace DradeTia.Revit.TrussRT
     /// The command that Revit runs: writes the truss mode and the auto flag, given as journal data,
     /// to the first 3D grid of the selection.
     /// </summary>
+    [Transaction(TransactionMode.Manual)]
     public partial class Core : IExternalCommand
     {
         private const string FAMILY_GRID_LEFTPART = "3D Grid";

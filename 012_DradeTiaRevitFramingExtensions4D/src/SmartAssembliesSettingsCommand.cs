@@ -1,3 +1,4 @@
+using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
@@ -10,6 +11,7 @@ namespace DradeTia.Revit.FramingExtensions4D;
 /// <summary>
 /// Opens the smart assemblies settings tree for the active document.
 /// </summary>
+[Transaction(TransactionMode.Manual)]
 public class SmartAssembliesSettingsCommand : IExternalCommand
 {
     public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)

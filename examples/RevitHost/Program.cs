@@ -1,11 +1,33 @@
-// Plays Revit's part and no more: builds a small model on the Revit stand-in, selects it, runs the
-// add-in's command as Revit would, and prints what the command changed.
-//   RevitHost.exe [--TrussMode=<mode>] [--Auto=<true|false>] <family name>...
+// Plays Revit's part and no more: starts the command that the add-in manifest beside it names, as
+// Revit would, on a small model built on the Revit stand-in and selected, and prints what it changed.
+//   RevitHost.exe <full class name> [--TrussMode=<mode>] [--Auto=<true|false>] <family name>...
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using DradeTia.Revit.TrussRT;
+
+var names = args.Where(a => !a.StartsWith("--")).ToList();
+
+// Revit finds the command in the manifest, loads its assembly from the manifest's folder, and runs
+// only a class that carries the Transaction attribute.
+var folder = AppDomain.CurrentDomain.BaseDirectory;
+var addIn = XDocument.Load(Path.Combine(folder, "DradeTia.addin")).Root.Elements("AddIn")
+    .FirstOrDefault(a => (string)a.Element("FullClassName") == names.FirstOrDefault());
+if (addIn == null)
+{
+    Console.WriteLine("DradeTia.addin names no command " + names.FirstOrDefault());
+    return 1;
+}
+var type = Assembly.LoadFrom(Path.Combine(folder, (string)addIn.Element("Assembly"))).GetType((string)addIn.Element("FullClassName"), true);
+if (!type.IsDefined(typeof(TransactionAttribute), false))
+{
+    Console.WriteLine(type.FullName + " has no Transaction attribute; Revit does not run it.");
+    return 1;
+}
 
 var document = new Document();
 var journal = new System.Collections.Generic.Dictionary<string, string>();
@@ -16,7 +38,7 @@ foreach (var arg in args.Where(a => a.StartsWith("--")))
 }
 
 // One family instance per family name; each carries the two parameters a 3D grid family has.
-var instances = args.Where(a => !a.StartsWith("--")).Select(name =>
+var instances = names.Skip(1).Select(name =>
 {
     var instance = new FamilyInstance(new FamilySymbol(new Family(document, name), name));
     instance.AddParameter("Truss Mode", StorageType.String);
@@ -29,7 +51,7 @@ uiDocument.Selection.SetElementIds(instances.Select(i => i.Id).ToList());
 var commandData = new ExternalCommandData(new UIApplication(uiDocument)) { JournalData = journal };
 
 string message = "";
-var result = new Core().Execute(commandData, ref message, new ElementSet());
+var result = ((IExternalCommand)Activator.CreateInstance(type)).Execute(commandData, ref message, new ElementSet());
 
 Console.WriteLine("Result: " + result + (message == "" ? "" : " (" + message + ")"));
 foreach (var instance in instances)

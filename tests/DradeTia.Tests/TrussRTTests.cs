@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using DradeTia.Revit.TrussRT;
@@ -82,5 +85,21 @@ public class TrussRTTests
     {
         Assert.Equal("TrussRT", CurrentComponent.Component.Name);
         Assert.NotNull(CurrentComponent.InstalledComponent);
+    }
+
+    [Fact]
+    public void Manifest_NamesForEachCommandAnAssemblyOfTheBuildAndAClassRevitRuns()
+    {
+        var folder = AppDomain.CurrentDomain.BaseDirectory;
+        var addIns = XDocument.Load(Path.Combine(folder, "DradeTia.addin")).Root.Elements("AddIn").ToList();
+
+        // Revit refuses a second add-in with the same id.
+        Assert.Equal(3, addIns.Select(a => Guid.Parse((string)a.Element("AddInId"))).Distinct().Count());
+        foreach (var addIn in addIns)
+        {
+            var type = Assembly.LoadFrom(Path.Combine(folder, (string)addIn.Element("Assembly"))).GetType((string)addIn.Element("FullClassName"), true);
+            Assert.True(typeof(IExternalCommand).IsAssignableFrom(type), type.FullName);
+            Assert.True(type.IsDefined(typeof(TransactionAttribute), false), type.FullName);
+        }
     }
 }
