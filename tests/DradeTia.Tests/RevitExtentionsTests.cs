@@ -10,7 +10,7 @@ namespace DradeTia.Tests;
 
 public class RevitExtentionsTests
 {
-    static FailureMessageAccessor Warning() => new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()), "warning");
+    static FailureMessageAccessor Warning() => new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid()));
 
     [Fact]
     public void WarningSwallower_ContinuesWhenFailuresCanStillBeResolved()
@@ -46,7 +46,7 @@ public class RevitExtentionsTests
     public void WarningSwallower_RollsBackWhenAFamilyTypeCannotBeMade()
     {
         var failures = new FailuresAccessor("Load family");
-        failures.AddFailure(new FailureMessageAccessor(new FailureDefinitionId(BuiltInFailures.FamilyFailures.CannotMakeTypeCB.Guid), "cannot make type"));
+        failures.AddFailure(new FailureMessageAccessor(new FailureDefinitionId(BuiltInFailures.FamilyFailures.CannotMakeTypeCB.Guid)));
 
         Assert.Equal(FailureProcessingResult.ProceedWithRollBack, new CantReplaceWarningSwallower().PreprocessFailures(failures));
     }
@@ -56,8 +56,15 @@ public class RevitExtentionsTests
     {
         var doc = new Document();
         var symbol = new FamilySymbol(new Family(doc, "Radiator"), "600");
+        var culture = CultureInfo.CurrentCulture;
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-
-        Assert.Equal("symbolId=" + symbol.Id.IntegerValue + ";Power=1500.5;Length=600", new RadiatorSymbolInfo(symbol, 1500.5, 600).ToString());
+        try
+        {
+            Assert.Equal("symbolId=" + symbol.Id.IntegerValue + ";Power=1500.5;Length=600", new RadiatorSymbolInfo(symbol, 1500.5, 600).ToString());
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 }

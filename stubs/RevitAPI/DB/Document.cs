@@ -45,14 +45,6 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public enum TransactionStatus
-    {
-        Uninitialized,
-        Started,
-        Committed,
-        RolledBack
-    }
-
     public class Transaction : IDisposable
     {
         private readonly Document _document;
@@ -61,39 +53,28 @@ namespace Autodesk.Revit.DB
         public Transaction(Document document, string name)
         {
             _document = document;
-            Name = name;
         }
 
-        public string Name { get; }
-
-        public TransactionStatus GetStatus() { return _status; }
-        private TransactionStatus _status = TransactionStatus.Uninitialized;
-
-        public TransactionStatus Start()
+        public void Start()
         {
-            if (_document.ActiveTransaction != null)
-                throw new InvalidOperationException("A transaction is already open in this document.");
             _document.ActiveTransaction = this;
-            return _status = TransactionStatus.Started;
         }
 
-        public TransactionStatus Commit()
+        public void Commit()
         {
             End();
-            return _status = TransactionStatus.Committed;
         }
 
-        public TransactionStatus RollBack()
+        public void RollBack()
         {
             for (int i = Undo.Count - 1; i >= 0; i--)
                 Undo[i]();
             End();
-            return _status = TransactionStatus.RolledBack;
         }
 
         private void End()
         {
-            if (_status != TransactionStatus.Started)
+            if (_document.ActiveTransaction != this)
                 throw new InvalidOperationException("The transaction has not been started.");
             _document.ActiveTransaction = null;
             Undo.Clear();
@@ -101,7 +82,7 @@ namespace Autodesk.Revit.DB
 
         public void Dispose()
         {
-            if (_status == TransactionStatus.Started)
+            if (_document.ActiveTransaction == this)
                 RollBack();
         }
     }

@@ -48,8 +48,6 @@ namespace Autodesk.Revit.DB
             }
         }
 
-        public IEnumerable<Parameter> Parameters => _parameters;
-
         public Parameter LookupParameter(string name)
         {
             return _parameters.FirstOrDefault(p => p.Definition.Name == name);
@@ -90,19 +88,20 @@ namespace Autodesk.Revit.DB
         {
             _element = element;
             Definition = new Definition(name);
-            StorageType = storageType;
+            _storageType = storageType;
         }
 
+        private readonly StorageType _storageType;
+
         public Definition Definition { get; }
-        public StorageType StorageType { get; }
         public bool HasValue => _value != null;
 
-        public string AsString() => StorageType == StorageType.String ? (string)_value : null;
-        public int AsInteger() => StorageType == StorageType.Integer && _value != null ? (int)_value : 0;
+        public string AsString() => _storageType == StorageType.String ? (string)_value : null;
+        public int AsInteger() => _storageType == StorageType.Integer && _value != null ? (int)_value : 0;
 
         /// <summary>Returns false when the value does not fit the parameter's storage type.</summary>
-        public bool Set(string value) => StorageType == StorageType.String && SetValue(value);
-        public bool Set(int value) => StorageType == StorageType.Integer && SetValue(value);
+        public bool Set(string value) => _storageType == StorageType.String && SetValue(value);
+        public bool Set(int value) => _storageType == StorageType.Integer && SetValue(value);
 
         private bool SetValue(object value)
         {
@@ -122,12 +121,10 @@ namespace Autodesk.Revit.DB
         {
         }
 
-        /// <summary>Stand-in only: the picture that Revit would render for this type.</summary>
-        public Bitmap Preview { get; set; }
-
+        /// <summary>Revit renders the preview; nothing renders here, so there is none.</summary>
         public Bitmap GetPreviewImage(Size size)
         {
-            return Preview == null ? null : new Bitmap(Preview, size);
+            return null;
         }
     }
 
@@ -167,10 +164,7 @@ namespace Autodesk.Revit.DB
 
     public enum WallKind
     {
-        Unknown,
-        Basic,
-        Curtain,
-        Stacked
+        Curtain
     }
 
     public class WallType : HostObjAttributes

@@ -8,17 +8,14 @@ namespace Autodesk.Revit.DB
     public enum FailureProcessingResult
     {
         Continue,
-        ProceedWithCommit,
-        ProceedWithRollBack,
-        WaitForUserInput
+        ProceedWithRollBack
     }
 
     public enum FailureResolutionType
     {
         Default,
         DeleteElements,
-        FixElements,
-        UnlockConstraints
+        FixElements
     }
 
     public class FailureDefinitionId : IEquatable<FailureDefinitionId>
@@ -49,16 +46,12 @@ namespace Autodesk.Revit.DB
     {
         private readonly FailureDefinitionId _id;
 
-        public FailureMessageAccessor(FailureDefinitionId id, string description)
+        public FailureMessageAccessor(FailureDefinitionId id)
         {
             _id = id;
-            Description = description;
         }
 
-        internal string Description { get; }
-
         public FailureDefinitionId GetFailureDefinitionId() => _id;
-        public string GetDescriptionText() => Description;
     }
 
     public class FailuresAccessor

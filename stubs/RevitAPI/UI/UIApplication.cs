@@ -10,7 +10,6 @@ namespace Autodesk.Revit.UI
 {
     public enum Result
     {
-        Cancelled,
         Failed,
         Succeeded
     }
@@ -46,7 +45,7 @@ namespace Autodesk.Revit.UI
         public UIDocument(Document document)
         {
             Document = document;
-            Selection = new Selection.Selection(document);
+            Selection = new Selection.Selection();
         }
 
         public Document Document { get; }
@@ -77,12 +76,10 @@ namespace Autodesk.Revit.UI.Selection
 {
     public class Selection
     {
-        private readonly Document _document;
         private List<ElementId> _ids = new List<ElementId>();
 
-        internal Selection(Document document)
+        internal Selection()
         {
-            _document = document;
         }
 
         public ICollection<ElementId> GetElementIds()
@@ -90,10 +87,9 @@ namespace Autodesk.Revit.UI.Selection
             return new List<ElementId>(_ids);
         }
 
-        /// <summary>Ids of elements that are not in the document are left out.</summary>
         public void SetElementIds(ICollection<ElementId> elementIds)
         {
-            _ids = elementIds.Where(id => _document.GetElement(id) != null).Distinct().ToList();
+            _ids = elementIds.ToList();
         }
     }
 }
