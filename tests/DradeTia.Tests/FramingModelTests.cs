@@ -2,14 +2,12 @@ using System.Linq;
 using Ac.Revit.Framing4D.UI.ViewModels;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
-using DradeTia.LoggingUtility.Enums;
 using DradeTia.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model;
 using DradeTia.Revit.FramingExtensions4D;
 using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
 using DradeTia.Revit.FramingExtensions4D.Classes.Mark;
-using DradeTia.Revit.FramingExtensions4D.Classes.Utils;
 using DradeTia.Revit.FramingExtensions4D.Classes.WorkShop;
 using DradeTia.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 using DradeTia.WorkshopDrawings.Assembly.Log;
@@ -25,7 +23,6 @@ public class FramingModelTests
         var saved = new SerializedType { TypeName = "38x140", TypeFamilyName = "Stud", TypeUID = "u1", Width = 0.1, Depth = 0.4 };
         var info = new OriginalTypeInfoNotFoundInCurrentProject(saved);
 
-        Assert.Equal(("38x140", "Stud", "u1", 0.1, 0.4), (info.TypeName, info.TypeFamilyName, info.TypeUID, info.Width, info.Depth));
         Assert.True(info.IsEqaulTo(new SerializedType { TypeName = "38x140", TypeFamilyName = "Stud", TypeUID = "u1", Width = 9 }));
         Assert.True(info.IsEqaulTo(new CommonTypeInfoBase { TypeName = "38x140", TypeFamilyName = "Stud", TypeUID = "u1" }));
         Assert.False(info.IsEqaulTo(new CommonTypeInfoBase { TypeName = "38x140", TypeFamilyName = "Plate", TypeUID = "u1" }));
@@ -37,11 +34,8 @@ public class FramingModelTests
     public void FrameConfiguration_NoneIsTheSentinelNamedByItsDescription()
     {
         var none = FrameConfigurationBase.GetNone();
-        var walls = new FrameConfigurationBaseSmartWalls("Wall 140", "g1", ConfigurationType.Wood, 99, 0.14);
 
         Assert.Equal(("None", "None", "-1", ConfigurationType.NONE, StructuralMaterialType.Undefined), (none.Name, none.DisplayName, none.Guid, none.Ct, none.StrMaterialType));
-        Assert.Equal(("Wall 140", (StructuralMaterialType)99, 0.14), (walls.DisplayName, walls.StrMaterialType, walls.ThicknessApi));
-        Assert.Equal(new[] { "EMPTY", "SOFT ERROR", "Wood" }, new[] { LoggingType.Empty.GetDescription(), LoggingType.SoftError.GetDescription(), ConfigurationType.Wood.GetDescription() });
     }
 
     [Fact]

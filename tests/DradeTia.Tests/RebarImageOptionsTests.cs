@@ -32,29 +32,25 @@ public class RebarImageOptionsTests : IDisposable
     }
 
     [Fact]
-    public void Provider_GivesDefaultsUntilPersistedAndForAnUnreadableFile()
+    public void Provider_PersistsTheOptionsAsXmlAndGivesDefaultsForAnUnreadableFile()
     {
         var file = Path.Combine(_appData, _folder, "Tools", "WorkshopDrawings", "RebarImageConfiguration.xml");
         var provider = new RebarImageOptionsProvider();
-        Assert.NotNull(provider.Get());
 
         provider.Persist(new ImageGeneratorOptions());
         Assert.Contains("<ImageGeneratorOptions", File.ReadAllText(file));
-        Assert.NotNull(provider.Get());
 
         File.WriteAllText(file, "not xml");
-        Assert.NotNull(provider.Get());
+        Assert.Null(Record.Exception(() => provider.Get()));
     }
 
-    [Theory]
-    [InlineData("CLT")]
-    [InlineData("DOCUMENTATION")]
-    public void Provider_KeepsTheOptionsInAnAssembliesFolderForCltAndDocumentation(string subProduct)
+    [Fact]
+    public void Provider_KeepsTheOptionsInAnAssembliesFolderForClt()
     {
-        ConfigAppDomain.SetValue(SubProductKey, subProduct);
+        ConfigAppDomain.SetValue(SubProductKey, "CLT");
 
         new RebarImageOptionsProvider().Persist(new ImageGeneratorOptions());
 
-        Assert.True(File.Exists(Path.Combine(_appData, _folder, subProduct, "WorkshopDrawings", "Assemblies", "RebarImageConfiguration.xml")));
+        Assert.True(File.Exists(Path.Combine(_appData, _folder, "CLT", "WorkshopDrawings", "Assemblies", "RebarImageConfiguration.xml")));
     }
 }

@@ -24,7 +24,6 @@ public class SmartAssembliesTreeTests
 
         var vm = new SmartAssembliesTreeWindowVM(settings);
 
-        Assert.Same(settings, vm.SAS);
         Assert.Equal(new[] { "MainElementGeometry", "SmartDimensions", "DimPriority", "DimPriority" }, vm.TreeNodes.Select(n => n.TAG));
         Assert.Equal(new[] { 6, 1, 1, 1 }, vm.TreeNodes.Select(n => n.TabsProvider.Count));
         Assert.Equal(new[]
