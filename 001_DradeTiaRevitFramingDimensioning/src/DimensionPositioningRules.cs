@@ -1,0 +1,8 @@
+namespace DradeTia.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations
+{
+    public enum DimensionPositioningRules
+    {
+        Regular,
+        NonStandart
+    }
+}
