@@ -11,18 +11,19 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
 var names = args.Where(a => !a.StartsWith("--")).ToList();
+var className = names.FirstOrDefault();
 
 // Revit finds the command in the manifest, loads its assembly from the manifest's folder, and runs
 // only a class that carries the Transaction attribute.
 var folder = AppDomain.CurrentDomain.BaseDirectory;
 var addIn = XDocument.Load(Path.Combine(folder, "DradeTia.addin")).Root.Elements("AddIn")
-    .FirstOrDefault(a => (string)a.Element("FullClassName") == names.FirstOrDefault());
+    .FirstOrDefault(a => (string)a.Element("FullClassName") == className);
 if (addIn == null)
 {
-    Console.WriteLine("DradeTia.addin names no command " + names.FirstOrDefault());
+    Console.WriteLine("DradeTia.addin names no command " + className);
     return 1;
 }
-var type = Assembly.LoadFrom(Path.Combine(folder, (string)addIn.Element("Assembly"))).GetType((string)addIn.Element("FullClassName"), true);
+var type = Assembly.LoadFrom(Path.Combine(folder, (string)addIn.Element("Assembly"))).GetType(className, true);
 if (!type.IsDefined(typeof(TransactionAttribute), false))
 {
     Console.WriteLine(type.FullName + " has no Transaction attribute; Revit does not run it.");
