@@ -20,9 +20,7 @@ namespace DradeTia.SmartBrowser.Mui
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetString(string name, object[] arguments)
 		{
-			// Texts resolve against the caller's assembly here, unlike the other overload, which
-			// uses this assembly.
-			return Localization.GetString(Assembly.GetCallingAssembly(), name, arguments);
+			return Localization.GetString(Assembly.GetExecutingAssembly(), name, arguments);
 		}
 
 		public static void SetControlsText(Control container)

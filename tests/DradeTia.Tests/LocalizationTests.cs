@@ -20,10 +20,10 @@ public class LocalizationTests
         Assert.Equal("2 of 3", Localization.GetString(Tests, "testFormat", new object[] { 2, 3 }));
         Assert.Equal("name 2", Localization.GetString(Tests, "name {0}", new object[] { 2 }));
 
-        // 005 holds no texts: its own lookup falls back, the formatting one reads the caller's assembly.
+        // 005 holds no texts: both its lookups fall back, not to the caller's texts.
         Assert.Equal("default", SmartBrowserMui.GetString("testCaption", "default"));
         Assert.Equal("", SmartBrowserMui.GetString("testCaption"));
-        Assert.Equal("2 of 3", SmartBrowserMui.GetString("testFormat", new object[] { 2, 3 }));
+        Assert.Equal("testFormat", SmartBrowserMui.GetString("testFormat", new object[] { 2, 3 }));
     }
 
     [Fact]
