@@ -92,15 +92,15 @@ public class FramingModelTests
 
             Assert.True(item.SetViewName(view, "Front", "A "));
             Assert.Equal("A Front", view.Name);
-            // Without retries the refusal is swallowed: the view keeps its name and nothing is logged.
-            Assert.True(item.SetViewName(other, "Plan", "A "));
+            // Without retries the refused name is reported: the view keeps its name and it is logged.
+            Assert.False(item.SetViewName(other, "Plan", "A "));
             Assert.Equal("Detail", other.Name);
             Assert.False(item.SetViewName(other, "Plan", "A ", tryToSetOtherNameIfFailedToSetPassedOne: true));
             Assert.Equal("A Plan2", other.Name);
             Assert.True(item.SetViewName(null, "Plan"));
 
-            var entry = Assert.Single(AssemblyErrorLoger.Entries.Skip(logged));
-            Assert.Equal((ReportItemType.Error, other.Id, "warnSettingAssemblyViewNameFailed"), entry);
+            Assert.All(AssemblyErrorLoger.Entries.Skip(logged), entry => Assert.Equal((ReportItemType.Error, other.Id, "warnSettingAssemblyViewNameFailed"), entry));
+            Assert.Equal(2, AssemblyErrorLoger.Entries.Count - logged);
         }
         finally
         {

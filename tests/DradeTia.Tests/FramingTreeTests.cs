@@ -66,7 +66,7 @@ public class FramingTreeTests
 
     [Theory]
     [InlineData("Log", FrameHostType.Undefined, ConfigurationType.WoodLog, @"Tree\Log\Common_Settings.png", "LogWallFrame", "Wood Log", true, true)]
-    [InlineData("Nailer", FrameHostType.FloorFrame, ConfigurationType.Wood, @"Tree\Nail\Common_Settings.png", "NailerWallFrame", "globalCaptionNogging1", true, true)]
+    [InlineData("Nailer", FrameHostType.FloorFrame, ConfigurationType.Wood, @"Tree\Nail\Common_Settings.png", "NailerWallFrame", "globalCaptionNogging1", true, false)]
     [InlineData("Siding", FrameHostType.Undefined, ConfigurationType.Siding, @"Tree\Log\Common_Settings.png", "SidingWallFrame", "Horizontal Siding", true, true)]
     [InlineData("Siding", FrameHostType.RoofFrame, ConfigurationType.Siding, @"Tree\Roof_Flooring\Common_Settings.png", "FlooringWallFrame", "glocalCaptionTransverseFlooring", true, false)]
     [InlineData("VerticalSiding", FrameHostType.FloorFrame, ConfigurationType.VerticalSiding, @"Tree\VerticalSiding\VerticalNoging.png", "VerticalSidingWallFrame", "glocalCaptionTransverseFlooring", true, false)]

@@ -46,7 +46,7 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             catch { }
 
             sas.VisibilityMainElement.PropertyChanged += sas.VisibilityMainElement.SettingsChangeed;
-            sas.VisibilityMainElement.PropertyChanged += sas.VisibilityMainElement.SettingsChangeed;
+            sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
  
 
             sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;

@@ -42,7 +42,7 @@ public class TreeNodesInfoVM
 
     private TreeNodeInfoVM _commonSettings = new TreeNodeInfoVM("globalCaptionCommonSettings".GetString(), "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Common_Settings.png", "CommonSettings", "WallFrame");
     private TreeNodeInfoVM _wallFraming = new TreeNodeInfoVM("Wall Framing", "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Common_Settings.png", "WallFraming", "OpeningFrame");
-    private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM("globalCaptionWindowFraming".GetString(), "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+    private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM("globalCaptionWindowFraming".GetString(), "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "OpeningFrame");
     private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM("globalCaptionDoorFraming".GetString(), "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png", "DoorFraming", "DoorFraming");
     private TreeNodeInfoVM _openingFraming = new TreeNodeInfoVM("globalCaptionOpeningFraming".GetString(), "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Opening_Framing.png", "OpeningFraming", "OpeningFrame");
     private TreeNodeInfoVM _lConnection = new TreeNodeInfoVM("globalCaptionLConnection".GetString(), "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\L_Connections.png", "LConnection", "OpeningFrame");
@@ -591,9 +591,7 @@ public class TreeNodesInfoVM
       nailerInfo.VerAdditionalElements.IsVisible = true;
       nailerInfo.VertHolesElements.IsVisible = false;
       nailerInfo.DetailsOnHorElements.IsVisible = false;
-      // The free-end node ends up visible, because this assignment runs after the hidden
-      // assignment above.
-      nailerInfo.TConnection.IsVisible = true;
+      nailerInfo.FConnection.IsVisible = true;
       return nailerInfo;
     }
 

@@ -9,8 +9,8 @@ namespace DradeTia.Revit.FramingExtensions4D.Classes.WorkShop
     public class ViewConfigItem
     {
         /// <summary>
-        /// Returns false only when the view ends up with a name other than prefix + name. A null
-        /// view, a blank combined name, or a swallowed exception all return true.
+        /// Returns false only when the view ends up with a name other than prefix + name, a refused
+        /// rename included. A null view or a blank combined name return true.
         /// </summary>
         public bool SetViewName(View? view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -44,7 +44,14 @@ namespace DradeTia.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);
+                        try
+                        {
+                            view.SetViewName(viewNamePrefix + name);
+                        }
+                        catch
+                        {
+                            // A taken name leaves the view as it was; the check below reports it.
+                        }
                     }
                     // A numbered variant that was applied still differs from the requested name,
                     // so it is reported as a failure.
