@@ -328,7 +328,7 @@ namespace DradeTia.Utilities.AppDomainUtils
                             int tem = 1;
                             do
                             {
-                                string f1 = Path.GetFileNameWithoutExtension(FileName) + tem + Path.GetExtension(FileName);
+                                string f1 = Path.ChangeExtension(FileName, null) + tem + Path.GetExtension(FileName);
                                 filePath = Path.Combine(folder, f1);
                                 tem = tem + 1;
                             }
@@ -340,7 +340,7 @@ namespace DradeTia.Utilities.AppDomainUtils
                         int i = 1;
                         do
                         {
-                            string f1 = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
+                            string f1 = Path.ChangeExtension(FileName, null) + i + Path.GetExtension(FileName);
                             filePath = Path.Combine(folder, f1);
                             i = i + 1;
                         }
@@ -434,7 +434,7 @@ namespace DradeTia.Utilities.AppDomainUtils
                             int tem = 1;
                             do
                             {
-                                string f1 = Path.GetFileNameWithoutExtension(FileName) + tem + Path.GetExtension(FileName);
+                                string f1 = Path.ChangeExtension(FileName, null) + tem + Path.GetExtension(FileName);
                                 filePath = Path.Combine(folder, f1);
                                 tem = tem + 1;
                             }
@@ -446,7 +446,7 @@ namespace DradeTia.Utilities.AppDomainUtils
                         int i = 1;
                         do
                         {
-                            string f1 = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
+                            string f1 = Path.ChangeExtension(FileName, null) + i + Path.GetExtension(FileName);
                             filePath = Path.Combine(folder, f1);
                             i = i + 1;
                         }
@@ -564,7 +564,7 @@ namespace DradeTia.Utilities.AppDomainUtils
                             int tem = 1;
                             do
                             {
-                                string f1 = Path.GetFileNameWithoutExtension(FileName) + tem + Path.GetExtension(FileName);
+                                string f1 = Path.ChangeExtension(FileName, null) + tem + Path.GetExtension(FileName);
                                 path = Path.Combine(folder, f1);
                                 tem = tem + 1;
                             }
@@ -576,7 +576,7 @@ namespace DradeTia.Utilities.AppDomainUtils
                         int i = 1;
                         do
                         {
-                            string f1 = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
+                            string f1 = Path.ChangeExtension(FileName, null) + i + Path.GetExtension(FileName);
                             path = Path.Combine(folder, f1);
                             i = i + 1;
                         }

@@ -78,8 +78,8 @@ namespace DradeTia.Utilities.ColorUtilities
                 m = L + L - v;
                 sv = (v - m) / v;
                 // H is expected in 0 to 1, so scaling by 6 picks one of six hue sextants. H of
-                // exactly 1 gives sextant 6, which no case matches, so r, g and b all stay at L.
-                H *= 6.0;
+                // exactly 1 is the same hue as 0.
+                H = H % 1.0 * 6.0;
                 sextant = (int)H;
                 // fract is the position inside the sextant. For example, H 0.25 gives 1.5, so
                 // sextant 1 and fract 0.5.
