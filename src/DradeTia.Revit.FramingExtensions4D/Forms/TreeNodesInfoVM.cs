@@ -1,9 +1,13 @@
-using System;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
 using System.Linq;
-using System.Text;
+using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses;
+using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
+using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
+using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
+using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
+using DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
+using DradeTia.Revit.FramingExtensions4D.Classes.Mark;
 using DradeTia.Revit.FramingExtensions4D.Classes.Utils;
+using DradeTia.Revit.FramingExtensions4D.Forms.RP;
 using DradeTia.Wpf.Extensions.ObservableCollections;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.DB;
@@ -13,10 +17,10 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms;
 public class TreeNodesInfoVM
 {
 
-    private DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct;
-    private DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType _ft = DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType.FloorFrame;
+    private ConfigurationType ct;
+    private FrameHostType _ft = FrameHostType.FloorFrame;
 
-    public DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType Ft
+    public FrameHostType Ft
     {
         get
         {
@@ -28,7 +32,7 @@ public class TreeNodesInfoVM
         }
     }
 
-    public DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType Ct
+    public ConfigurationType Ct
     {
         get
         {
@@ -307,17 +311,17 @@ public class TreeNodesInfoVM
     /// material and the host type then adjust only the two nogging nodes. The order matters: each
     /// later step overwrites what an earlier one set on the same node.
     /// </summary>
-    public TreeNodesInfoVM(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft, StructuralMaterialType mt = StructuralMaterialType.Wood)
+    public TreeNodesInfoVM(FrameHostType ft, StructuralMaterialType mt = StructuralMaterialType.Wood)
       : this()
     {
       this.Ft = ft;
-      if (ft != Classes.DataClasses.FrameHostType.Undefined)
+      if (ft != FrameHostType.Undefined)
       {
         // SetTo copies node references from a temporary template into this instance. After this
         // call the nodes here are the template's objects, not the ones made by the field
         // initializers. Every host type other than RoofFrame, including WallFrame, takes the floor
         // template.
-        if (ft == Classes.DataClasses.FrameHostType.RoofFrame)
+        if (ft == FrameHostType.RoofFrame)
           TreeNodesInfoVM.GetRoofInfo().SetTo(this);
         else
           TreeNodesInfoVM.GetFloorInfo().SetTo(this);
@@ -339,14 +343,14 @@ public class TreeNodesInfoVM
       this._nogging2.PreviewResourceImage = "Bridging";
       // With an Undefined host type, no template was applied above. The nodes keep their field
       // defaults plus the steel changes, and the icon folder below cannot be derived.
-      if (ft == Classes.DataClasses.FrameHostType.Undefined)
+      if (ft == FrameHostType.Undefined)
         return;
       // The enum name is used as the icon subfolder. For example, FloorFrame yields
       // "...\Tree\FloorFrame\Noging.png" and "...\Tree\FloorFrame\ContinuousNoging.png". Renaming
       // an enum member therefore breaks these paths.
-      string str = ft.ToString();
-      this._nogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "\\Noging.png";
-      this._nogging2.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "\\ContinuousNoging.png";
+      string hostFolder = ft.ToString();
+      this._nogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\Noging.png";
+      this._nogging2.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\ContinuousNoging.png";
     }
 
     /// <summary>
@@ -378,8 +382,8 @@ public class TreeNodesInfoVM
     public static TreeNodesInfoVM GetFloorInfo()
     {
       TreeNodesInfoVM floorInfo = new TreeNodesInfoVM();
-      floorInfo.Ft = Classes.DataClasses.FrameHostType.FloorFrame;
-      floorInfo.Ct = Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Wood;
+      floorInfo.Ft = FrameHostType.FloorFrame;
+      floorInfo.Ct = ConfigurationType.Wood;
       floorInfo.CommonSettings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Common_Settings.png";
       floorInfo.WallFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Wall_Framing.png";
       floorInfo.WindowFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Window_Framing.png";
@@ -416,21 +420,20 @@ public class TreeNodesInfoVM
       // The prefix is glued onto the default key from the field initializer. For example, the
       // opening node's "OpeningFrame" becomes "FloorOpeningFrame" and the nogging node's "Nogging"
       // becomes "FloorNogging". The names of the preview resources must match these composed keys.
-      string str = "Floor";
-      floorInfo.WallFraming.PreviewResourceImage = str + floorInfo.WallFraming.PreviewResourceImage;
-      floorInfo.WindowFraming.PreviewResourceImage = str + floorInfo.WindowFraming.PreviewResourceImage;
-      floorInfo.DoorFraming.PreviewResourceImage = str + floorInfo.DoorFraming.PreviewResourceImage;
-      floorInfo.OpeningFraming.PreviewResourceImage = str + floorInfo.OpeningFraming.PreviewResourceImage;
-      floorInfo.LConnection.PreviewResourceImage = str + floorInfo.LConnection.PreviewResourceImage;
-      floorInfo.TConnection.PreviewResourceImage = str + floorInfo.TConnection.PreviewResourceImage;
-      floorInfo.FConnection.PreviewResourceImage = str + floorInfo.FConnection.PreviewResourceImage;
-      floorInfo.VConnection.PreviewResourceImage = str + floorInfo.VConnection.PreviewResourceImage;
-      floorInfo.Ridge.PreviewResourceImage = str + floorInfo.Ridge.PreviewResourceImage;
-      floorInfo.Nogging.PreviewResourceImage = str + floorInfo.Nogging.PreviewResourceImage;
-      floorInfo.Nogging2.PreviewResourceImage = str + floorInfo.Nogging2.PreviewResourceImage;
-      floorInfo.VerticalNogging.PreviewResourceImage = str + floorInfo.VerticalNogging.PreviewResourceImage;
+      string prefix = "Floor";
+      floorInfo.WallFraming.PreviewResourceImage = prefix + floorInfo.WallFraming.PreviewResourceImage;
+      floorInfo.WindowFraming.PreviewResourceImage = prefix + floorInfo.WindowFraming.PreviewResourceImage;
+      floorInfo.DoorFraming.PreviewResourceImage = prefix + floorInfo.DoorFraming.PreviewResourceImage;
+      floorInfo.OpeningFraming.PreviewResourceImage = prefix + floorInfo.OpeningFraming.PreviewResourceImage;
+      floorInfo.LConnection.PreviewResourceImage = prefix + floorInfo.LConnection.PreviewResourceImage;
+      floorInfo.TConnection.PreviewResourceImage = prefix + floorInfo.TConnection.PreviewResourceImage;
+      floorInfo.FConnection.PreviewResourceImage = prefix + floorInfo.FConnection.PreviewResourceImage;
+      floorInfo.VConnection.PreviewResourceImage = prefix + floorInfo.VConnection.PreviewResourceImage;
+      floorInfo.Ridge.PreviewResourceImage = prefix + floorInfo.Ridge.PreviewResourceImage;
+      floorInfo.Nogging.PreviewResourceImage = prefix + floorInfo.Nogging.PreviewResourceImage;
+      floorInfo.Nogging2.PreviewResourceImage = prefix + floorInfo.Nogging2.PreviewResourceImage;
+      floorInfo.VerticalNogging.PreviewResourceImage = prefix + floorInfo.VerticalNogging.PreviewResourceImage;
       // Bracing keeps its unprefixed key "Bracing" for every host.
-      floorInfo.Brace.PreviewResourceImage = floorInfo.Brace.PreviewResourceImage;
       return floorInfo;
     }
 
@@ -442,8 +445,8 @@ public class TreeNodesInfoVM
     public static TreeNodesInfoVM GetRoofInfo()
     {
       TreeNodesInfoVM roofInfo = new TreeNodesInfoVM();
-      roofInfo.Ft = Classes.DataClasses.FrameHostType.RoofFrame;
-      roofInfo.Ct = Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Wood;
+      roofInfo.Ft = FrameHostType.RoofFrame;
+      roofInfo.Ct = ConfigurationType.Wood;
       roofInfo.CommonSettings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Common_Settings.png";
       roofInfo.WallFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Wall_Framing.png";
       roofInfo.WindowFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Window_Framing.png";
@@ -479,20 +482,19 @@ public class TreeNodesInfoVM
       roofInfo.Ridge.DisplayName = "globalCaptionRidgeStudFloor".GetString();
       // The prefix works as in the floor template. For example, "OpeningFrame" becomes
       // "RoofOpeningFrame".
-      string str = "Roof";
-      roofInfo.WallFraming.PreviewResourceImage = str + roofInfo.WallFraming.PreviewResourceImage;
-      roofInfo.WindowFraming.PreviewResourceImage = str + roofInfo.WindowFraming.PreviewResourceImage;
-      roofInfo.DoorFraming.PreviewResourceImage = str + roofInfo.DoorFraming.PreviewResourceImage;
-      roofInfo.OpeningFraming.PreviewResourceImage = str + roofInfo.OpeningFraming.PreviewResourceImage;
-      roofInfo.LConnection.PreviewResourceImage = str + roofInfo.LConnection.PreviewResourceImage;
-      roofInfo.TConnection.PreviewResourceImage = str + roofInfo.TConnection.PreviewResourceImage;
-      roofInfo.FConnection.PreviewResourceImage = str + roofInfo.FConnection.PreviewResourceImage;
-      roofInfo.VConnection.PreviewResourceImage = str + roofInfo.VConnection.PreviewResourceImage;
-      roofInfo.Ridge.PreviewResourceImage = str + roofInfo.Ridge.PreviewResourceImage;
-      roofInfo.Nogging.PreviewResourceImage = str + roofInfo.Nogging.PreviewResourceImage;
-      roofInfo.Nogging2.PreviewResourceImage = str + roofInfo.Nogging2.PreviewResourceImage;
-      roofInfo.VerticalNogging.PreviewResourceImage = str + roofInfo.VerticalNogging.PreviewResourceImage;
-      roofInfo.Brace.PreviewResourceImage = roofInfo.Brace.PreviewResourceImage;
+      string prefix = "Roof";
+      roofInfo.WallFraming.PreviewResourceImage = prefix + roofInfo.WallFraming.PreviewResourceImage;
+      roofInfo.WindowFraming.PreviewResourceImage = prefix + roofInfo.WindowFraming.PreviewResourceImage;
+      roofInfo.DoorFraming.PreviewResourceImage = prefix + roofInfo.DoorFraming.PreviewResourceImage;
+      roofInfo.OpeningFraming.PreviewResourceImage = prefix + roofInfo.OpeningFraming.PreviewResourceImage;
+      roofInfo.LConnection.PreviewResourceImage = prefix + roofInfo.LConnection.PreviewResourceImage;
+      roofInfo.TConnection.PreviewResourceImage = prefix + roofInfo.TConnection.PreviewResourceImage;
+      roofInfo.FConnection.PreviewResourceImage = prefix + roofInfo.FConnection.PreviewResourceImage;
+      roofInfo.VConnection.PreviewResourceImage = prefix + roofInfo.VConnection.PreviewResourceImage;
+      roofInfo.Ridge.PreviewResourceImage = prefix + roofInfo.Ridge.PreviewResourceImage;
+      roofInfo.Nogging.PreviewResourceImage = prefix + roofInfo.Nogging.PreviewResourceImage;
+      roofInfo.Nogging2.PreviewResourceImage = prefix + roofInfo.Nogging2.PreviewResourceImage;
+      roofInfo.VerticalNogging.PreviewResourceImage = prefix + roofInfo.VerticalNogging.PreviewResourceImage;
       return roofInfo;
     }
 
@@ -500,10 +502,10 @@ public class TreeNodesInfoVM
     /// Log template. It is built on the WallFrame constructor, which applies the floor template
     /// first. Any node not overwritten here keeps its floor icon, caption or prefixed preview key.
     /// </summary>
-    public static TreeNodesInfoVM GetLogInfo(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft)
+    public static TreeNodesInfoVM GetLogInfo(FrameHostType ft)
     {
-      TreeNodesInfoVM logInfo = new TreeNodesInfoVM(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType.WallFrame);
-      logInfo.Ct = Classes.DataClasses.DefaultConfig.Config.ConfigurationType.WoodLog;
+      TreeNodesInfoVM logInfo = new TreeNodesInfoVM(FrameHostType.WallFrame);
+      logInfo.Ct = ConfigurationType.WoodLog;
       logInfo.CommonSettings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Common_Settings.png";
       logInfo.CommonSettings.PreviewResourceImage = "LogWallFrame";
       logInfo.WallFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Wall_Framing.png";
@@ -560,9 +562,9 @@ public class TreeNodesInfoVM
     /// first. The configuration type comes from the caller and is stored before any visibility
     /// helper reads it.
     /// </summary>
-    public static TreeNodesInfoVM GetNailerInfo(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft, DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType cf)
+    public static TreeNodesInfoVM GetNailerInfo(FrameHostType ft, ConfigurationType cf)
     {
-      TreeNodesInfoVM nailerInfo = new TreeNodesInfoVM(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType.WallFrame);
+      TreeNodesInfoVM nailerInfo = new TreeNodesInfoVM(FrameHostType.WallFrame);
       nailerInfo.Ct = cf;
       nailerInfo.CommonSettings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Nail\\Common_Settings.png";
       nailerInfo.CommonSettings.PreviewResourceImage = "NailerWallFrame";
@@ -600,12 +602,12 @@ public class TreeNodesInfoVM
     /// template), then overrides the configuration type, previews and icons. Whatever siding set
     /// for the host type stays unless it is replaced here.
     /// </summary>
-    public static TreeNodesInfoVM GetVerticalSidingInfo(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft)
+    public static TreeNodesInfoVM GetVerticalSidingInfo(FrameHostType ft)
     {
       // For floor and roof hosts, GetSidingInfo has already set flooring icons and captions. Only
       // the previews and icons assigned below replace them.
       TreeNodesInfoVM sidingInfo = TreeNodesInfoVM.GetSidingInfo(ft);
-      sidingInfo.Ct = Classes.DataClasses.DefaultConfig.Config.ConfigurationType.VerticalSiding;
+      sidingInfo.Ct = ConfigurationType.VerticalSiding;
       sidingInfo.CommonSettings.PreviewResourceImage = "VerticalSidingWallFrame";
       sidingInfo.OpeningFraming.PreviewResourceImage = "VerticalSidingOpeningFrame";
       sidingInfo.FConnection.PreviewResourceImage = "VerticalSidingOpeningFrame";
@@ -628,50 +630,50 @@ public class TreeNodesInfoVM
     /// siding layout. Floor and roof hosts switch to a flooring layout with their own icon folders
     /// and captions.
     /// </summary>
-    public static TreeNodesInfoVM GetSidingInfo(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft)
+    public static TreeNodesInfoVM GetSidingInfo(FrameHostType ft)
     {
       // The host type passed here does not affect the log base. Only the branches below react to
       // it.
       TreeNodesInfoVM logInfo = TreeNodesInfoVM.GetLogInfo(ft);
-      logInfo.Ct = Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Siding;
+      logInfo.Ct = ConfigurationType.Siding;
       logInfo.CommonSettings.PreviewResourceImage = "SidingWallFrame";
       // Passing "Horizontal Siding" supplies a fallback caption for the key.
       logInfo.Nogging.DisplayName = "enumFrameLayerTypeSiding".GetString("Horizontal Siding");
       logInfo.VerticalNogging.DisplayName = "globalCaptionVerticalSiding".GetString();
       // Flooring layout. The folder becomes "Floor_Flooring" or "Roof_Flooring". Every host type
       // other than RoofFrame, including WallFrame, uses "Floor".
-      if (ft != Classes.DataClasses.FrameHostType.Undefined)
+      if (ft != FrameHostType.Undefined)
       {
-        string str = "Floor";
-        if (ft == Classes.DataClasses.FrameHostType.RoofFrame)
-          str = "Roof";
-        logInfo.CommonSettings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Common_Settings.png";
+        string host = "Floor";
+        if (ft == FrameHostType.RoofFrame)
+          host = "Roof";
+        logInfo.CommonSettings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Common_Settings.png";
         // This key is assigned again near the end of this branch. The second assignment is the one
         // that stays.
         logInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-        logInfo.WallFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Wall_Framing.png";
-        logInfo.WindowFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Window_Framing.png";
+        logInfo.WallFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Wall_Framing.png";
+        logInfo.WindowFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Window_Framing.png";
         logInfo.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-        logInfo.DoorFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Door_Framing.png";
+        logInfo.DoorFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Door_Framing.png";
         logInfo.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-        logInfo.OpeningFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Opening_Framing.png";
+        logInfo.OpeningFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Opening_Framing.png";
         logInfo.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-        logInfo.LConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\L_Connections.png";
-        logInfo.TConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\T_Connections.png";
-        logInfo.FConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Free_End_Connection.png";
-        logInfo.VConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\V_Connections.png";
-        logInfo.Ridge.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Ridge.png";
+        logInfo.LConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\L_Connections.png";
+        logInfo.TConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\T_Connections.png";
+        logInfo.FConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Free_End_Connection.png";
+        logInfo.VConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\V_Connections.png";
+        logInfo.Ridge.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Ridge.png";
         logInfo.Nogging.PreviewResourceImage = "LogOpeningFrame";
         // Both horizontal nogging nodes take the common settings picture as their icon in the
         // flooring layout.
-        logInfo.Nogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Common_Settings.png";
+        logInfo.Nogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Common_Settings.png";
         logInfo.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-        logInfo.Nogging2.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Common_Settings.png";
+        logInfo.Nogging2.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Common_Settings.png";
         logInfo.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-        logInfo.VerticalNogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\FLFlooring.png";
+        logInfo.VerticalNogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\FLFlooring.png";
         // This is a literal caption, not a localization key, so it is not translated.
         logInfo.Nogging2.DisplayName = "Flooring";
-        logInfo.Brace.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Bracing.png";
+        logInfo.Brace.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Flooring\\Bracing.png";
         logInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
         logInfo.WallFraming.IsVisible = true;
         logInfo.WindowFraming.IsVisible = true;
@@ -691,9 +693,9 @@ public class TreeNodesInfoVM
         logInfo.Nogging.DisplayName = "glocalCaptionTransverseFlooring".GetString();
         // The additional-element and cut-opening icons come from the plain host folder
         // ("FloorFrame" or "RoofFrame"), not from the flooring folder.
-        logInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "Frame\\AddVer.png";
-        logInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "Frame\\AddHor.png";
-        logInfo.CutOpenings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "Frame\\CutOpenings.png";
+        logInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "Frame\\AddVer.png";
+        logInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "Frame\\AddHor.png";
+        logInfo.CutOpenings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "Frame\\CutOpenings.png";
       }
       else
       {
@@ -734,17 +736,17 @@ public class TreeNodesInfoVM
     /// <summary>
     /// The ct parameter plays no part in the result. Visibility depends only on IsConcreteVisible.
     /// </summary>
-    private static bool IsRidgeVisible(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct)
+    private static bool IsRidgeVisible(ConfigurationType ct)
     {
       return TreeNodesInfoVM.IsConcreteVisible();
     }
 
-    private static bool IsBraceVisible(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct)
+    private static bool IsBraceVisible(ConfigurationType ct)
     {
       return TreeNodesInfoVM.IsConcreteVisible();
     }
 
-    private static bool IsHorizontalNoggingVisible(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct)
+    private static bool IsHorizontalNoggingVisible(ConfigurationType ct)
     {
       return TreeNodesInfoVM.IsConcreteVisible();
     }
@@ -764,10 +766,10 @@ public class TreeNodesInfoVM
     /// Batten template, built on the siding result for the same host type. The batten previews set
     /// first are partly replaced inside the floor/roof branch.
     /// </summary>
-    public static TreeNodesInfoVM GetBattenInfo(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.FrameHostType ft)
+    public static TreeNodesInfoVM GetBattenInfo(FrameHostType ft)
     {
       TreeNodesInfoVM sidingInfo = TreeNodesInfoVM.GetSidingInfo(ft);
-      sidingInfo.Ct = Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Batting;
+      sidingInfo.Ct = ConfigurationType.Batting;
       // This is replaced by "BattenWallFrame" for floor and roof hosts, and by
       // "HorizontalNailerWallFrame" for an Undefined host.
       sidingInfo.CommonSettings.PreviewResourceImage = "SidingWallFrame";
@@ -784,29 +786,29 @@ public class TreeNodesInfoVM
       sidingInfo.TConnection.PreviewResourceImage = "BattenOpeningFrame";
       sidingInfo.FConnection.PreviewResourceImage = "BattenOpeningFrame";
       sidingInfo.VConnection.PreviewResourceImage = "BattenOpeningFrame";
-      if (ft != Classes.DataClasses.FrameHostType.Undefined)
+      if (ft != FrameHostType.Undefined)
       {
         // Every host type other than RoofFrame uses the "Floor_Batten" folder, as in the siding
         // template.
-        string str = "Floor";
-        if (ft == Classes.DataClasses.FrameHostType.RoofFrame)
-          str = "Roof";
-        sidingInfo.CommonSettings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Common_Settings.png";
-        sidingInfo.WallFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Wall_Framing.png";
-        sidingInfo.WindowFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Window_Framing.png";
-        sidingInfo.DoorFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Door_Framing.png";
-        sidingInfo.OpeningFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Opening_Framing.png";
-        sidingInfo.LConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\L_Connections.png";
-        sidingInfo.TConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\T_Connections.png";
-        sidingInfo.FConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Free_End_Connection.png";
-        sidingInfo.VConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\V_Connections.png";
-        sidingInfo.Ridge.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Ridge.png";
-        sidingInfo.Nogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Noging.png";
-        sidingInfo.Nogging2.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Noging.png";
+        string host = "Floor";
+        if (ft == FrameHostType.RoofFrame)
+          host = "Roof";
+        sidingInfo.CommonSettings.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Common_Settings.png";
+        sidingInfo.WallFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Wall_Framing.png";
+        sidingInfo.WindowFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Window_Framing.png";
+        sidingInfo.DoorFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Door_Framing.png";
+        sidingInfo.OpeningFraming.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Opening_Framing.png";
+        sidingInfo.LConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\L_Connections.png";
+        sidingInfo.TConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\T_Connections.png";
+        sidingInfo.FConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Free_End_Connection.png";
+        sidingInfo.VConnection.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\V_Connections.png";
+        sidingInfo.Ridge.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Ridge.png";
+        sidingInfo.Nogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Noging.png";
+        sidingInfo.Nogging2.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Noging.png";
         // The vertical node's icon comes from the plain host frame folder, not from the batten
         // folder.
-        sidingInfo.VerticalNogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "Frame\\ContinuousNoging.png";
-        sidingInfo.Brace.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Bracing.png";
+        sidingInfo.VerticalNogging.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "Frame\\ContinuousNoging.png";
+        sidingInfo.Brace.ResourceImage = "pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + host + "_Batten\\Bracing.png";
         sidingInfo.CommonSettings.PreviewResourceImage = "BattenWallFrame";
         sidingInfo.Nogging.DisplayName = "Batten";
         // These connection previews replace the "BattenOpeningFrame" keys set above. The V
@@ -891,91 +893,91 @@ public class TreeNodesInfoVM
       {
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "CommonSettings")), this.CommonSettings);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "CommonSettings"), this.CommonSettings);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "WallFraming")), this.WallFraming);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "WallFraming"), this.WallFraming);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "WindowFraming")), this.WindowFraming);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "WindowFraming"), this.WindowFraming);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "DoorFraming")), this.DoorFraming);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DoorFraming"), this.DoorFraming);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "OpeningFraming")), this.OpeningFraming);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "OpeningFraming"), this.OpeningFraming);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "LConnection")), this.LConnection);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "LConnection"), this.LConnection);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "TConnection")), this.TConnection);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "TConnection"), this.TConnection);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "FConnection")), this.FConnection);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "FConnection"), this.FConnection);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "VConnection")), this.VConnection);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VConnection"), this.VConnection);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "Ridge")), this.Ridge);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Ridge"), this.Ridge);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "Nogging")), this.Nogging);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Nogging"), this.Nogging);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "Nogging2")), this.Nogging2);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Nogging2"), this.Nogging2);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "VerticalNogging")), this.VerticalNogging);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerticalNogging"), this.VerticalNogging);
         }
         catch
         {
@@ -985,42 +987,42 @@ public class TreeNodesInfoVM
           // Bridging tabs take the nogging node data: "Bridging" reads the first nogging node and
           // "Bridging2" reads the second. A collection holding both the nogging and the bridging
           // tags would write the same node to both.
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "Bridging")), this.Nogging);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Bridging"), this.Nogging);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "Bridging2")), this.Nogging2);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Bridging2"), this.Nogging2);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "CutOpenings")), this.CutOpenings);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "CutOpenings"), this.CutOpenings);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "Brace")), this.Brace);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "Brace"), this.Brace);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "HorAdditionalElements")), this.HorAdditionalElements);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "HorAdditionalElements"), this.HorAdditionalElements);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "VerAdditionalElements")), this.VerAdditionalElements);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerAdditionalElements"), this.VerAdditionalElements);
         }
         catch
         {
@@ -1029,21 +1031,21 @@ public class TreeNodesInfoVM
         {
           // The tab tag is "VerHoleElements", while the node property is named VertHolesElements.
           // The two must be matched by this string.
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "VerHoleElements")), this.VertHolesElements);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "VerHoleElements"), this.VertHolesElements);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "DetailsOnHorElements")), this.DetailsOnHorElements);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DetailsOnHorElements"), this.DetailsOnHorElements);
         }
         catch
         {
         }
         try
         {
-          this.SetTo(TreeTabs.FirstOrDefault<NameIRuleParameterProviderExtended>((Func<NameIRuleParameterProviderExtended, bool>) (x => x.TAG == "DetailsOnStud")), this.DetailsOnStud);
+          this.SetTo(TreeTabs.FirstOrDefault(x => x.TAG == "DetailsOnStud"), this.DetailsOnStud);
         }
         catch
         {
@@ -1082,7 +1084,7 @@ public class TreeNodesInfoVM
     /// gives "BattenWindowFraming_Sill", and Wood on a defined host with "OpeningFraming" and
     /// KingStud gives "FloorWindowFraming_King_Studs".
     /// </summary>
-    public string GetPreviewImage(string tag, DradeTia.Revit.FramingExtensions4D.Classes.Mark.StudType studType)
+    public string GetPreviewImage(string tag, StudType studType)
     {
       string prefix = "";
       // WoodLog and Siding share the "Log" prefix. Wood with an Undefined host, and any
@@ -1090,18 +1092,18 @@ public class TreeNodesInfoVM
       // such as "WindowFraming_Header".
       switch (this.Ct)
       {
-        case Classes.DataClasses.DefaultConfig.Config.ConfigurationType.VerticalSiding:
+        case ConfigurationType.VerticalSiding:
           prefix = "VerticalSiding";
           break;
-        case Classes.DataClasses.DefaultConfig.Config.ConfigurationType.WoodLog:
-        case Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Siding:
+        case ConfigurationType.WoodLog:
+        case ConfigurationType.Siding:
           prefix = "Log";
           break;
-        case Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Batting:
+        case ConfigurationType.Batting:
           prefix = "Batten";
           break;
-        case Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Wood:
-          if (this.Ft != Classes.DataClasses.FrameHostType.Undefined)
+        case ConfigurationType.Wood:
+          if (this.Ft != FrameHostType.Undefined)
           {
             prefix = "Floor";
             break;
@@ -1118,22 +1120,22 @@ public class TreeNodesInfoVM
           case "WindowFraming":
             switch (studType)
             {
-              case Classes.Mark.StudType.HeaderStud:
-              case Classes.Mark.StudType.TopSupportHeaderStud:
+              case StudType.HeaderStud:
+              case StudType.TopSupportHeaderStud:
                 return prefix + "WindowFraming_Header";
-              case Classes.Mark.StudType.SillStud:
+              case StudType.SillStud:
                 return prefix + "WindowFraming_Sill";
-              case Classes.Mark.StudType.KingStud:
+              case StudType.KingStud:
                 return prefix + "WindowFraming_King_Studs";
-              case Classes.Mark.StudType.TrimmerStud:
+              case StudType.TrimmerStud:
                 return prefix + "WindowFraming_Trimmer_Studs";
-              case Classes.Mark.StudType.TopTrimmerStud:
+              case StudType.TopTrimmerStud:
                 return prefix + "WindowFraming_Top_Trimmer_Studs";
-              case Classes.Mark.StudType.BottomCripleStud:
+              case StudType.BottomCripleStud:
                 return prefix + "WindowFraming_Bottom_Cripple_Studs";
-              case Classes.Mark.StudType.TopCrippleStud:
+              case StudType.TopCrippleStud:
                 return prefix + "WindowFraming_Top_Cripple_Studs";
-              case Classes.Mark.StudType.BottomTrimmerStud:
+              case StudType.BottomTrimmerStud:
                 return prefix + "WindowFraming_Bottom_Trimmer_Studs";
               default:
                 return this.WindowFraming.PreviewResourceImage;
@@ -1141,20 +1143,20 @@ public class TreeNodesInfoVM
           case "DoorFraming":
             switch (studType)
             {
-              case Classes.Mark.StudType.HeaderStud:
-              case Classes.Mark.StudType.TopSupportHeaderStud:
+              case StudType.HeaderStud:
+              case StudType.TopSupportHeaderStud:
                 return prefix + "DoorFraming_Header";
               // Door sills reuse the window sill preview, because there is no door-specific sill
               // key.
-              case Classes.Mark.StudType.SillStud:
+              case StudType.SillStud:
                 return prefix + "WindowFraming_Sill";
-              case Classes.Mark.StudType.KingStud:
+              case StudType.KingStud:
                 return prefix + "DoorFraming_King_Studs";
-              case Classes.Mark.StudType.TrimmerStud:
+              case StudType.TrimmerStud:
                 return prefix + "DoorFraming_Trimmer_Studs";
-              case Classes.Mark.StudType.TopTrimmerStud:
+              case StudType.TopTrimmerStud:
                 return prefix + "DoorFraming_Top_Trimmer_Studs";
-              case Classes.Mark.StudType.TopCrippleStud:
+              case StudType.TopCrippleStud:
                 return prefix + "DoorFraming_Top_Cripple_Studs";
               default:
                 return this.DoorFraming.PreviewResourceImage;
@@ -1164,9 +1166,9 @@ public class TreeNodesInfoVM
             // tag, which lets a caller pick the plate-cut variant through it.
             switch (studType)
             {
-              case Classes.Mark.StudType.TopStud:
+              case StudType.TopStud:
                 return prefix + "WallFraming_Top_Plate";
-              case Classes.Mark.StudType.BottomStud:
+              case StudType.BottomStud:
                 switch (tag)
                 {
                   case "Bottom_Plate_Cut":
@@ -1178,9 +1180,9 @@ public class TreeNodesInfoVM
                 }
               // For nogging studs, the tag itself is the suffix. For example, the "Floor" prefix
               // with tag "Nogging" gives "FloorNogging".
-              case Classes.Mark.StudType.NoggingStud:
+              case StudType.NoggingStud:
                 return prefix + tag;
-              case Classes.Mark.StudType.VerticalStud:
+              case StudType.VerticalStud:
                 return prefix + "WallFraming_Vertical_Stud";
               default:
                 return prefix + "OpeningFrame";
@@ -1206,13 +1208,13 @@ public class TreeNodesInfoVM
       {
         if (treeTabs == null)
           return;
-        foreach (NameIRuleParameterProviderExtended treeTab in (Collection<NameIRuleParameterProviderExtended>) treeTabs)
+        foreach (NameIRuleParameterProviderExtended treeTab in treeTabs)
         {
           try
           {
             if (treeTab?.RuleParamProvider != null && !(treeTab.TAG == "DetailsOnHorElements") && !(treeTab.TAG == "VerHoleElements") && !(treeTab.TAG == "DetailsOnStud") && !(treeTab.TAG == "AdditionalDetails") && !(treeTab.TAG == "HorAdditionalElements"))
             {
-              foreach (DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider ruleParameterExtendedProvider in (Collection<DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider>) treeTab.RuleParamProvider)
+              foreach (IRuleParameterExtendedProvider ruleParameterExtendedProvider in treeTab.RuleParamProvider)
               {
                 if (ruleParameterExtendedProvider.TAG == "CustomDisplayName")
                   continue;
@@ -1223,9 +1225,9 @@ public class TreeNodesInfoVM
                   string tabName = this.GetTabName(this.Ct, ruleParameterExtendedProvider.TAG, ruleParameterExtendedProvider.GroupName, ruleParameterExtendedProvider.StudsType, mt);
                   // Nogging entries get an index suffix after the base name. The Roman numeral
                   // helper takes the index, and its name suggests the first entry gets no suffix.
-                  if (ruleParameterExtendedProvider is DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfoVm1)
-                    ruleParameterExtendedProvider.DisplayName = tabName + DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVm1.Index);
-                  else if (ruleParameterExtendedProvider is DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlockVm)
+                  if (ruleParameterExtendedProvider is NoggingInfoVM noggingInfoVm)
+                    ruleParameterExtendedProvider.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVm.Index);
+                  else if (ruleParameterExtendedProvider is NoggingBlockVm noggingBlockVm)
                     ruleParameterExtendedProvider.DisplayName = tabName + noggingBlockVm.GetIndexString();
                   else
                     ruleParameterExtendedProvider.DisplayName = tabName;
@@ -1233,23 +1235,23 @@ public class TreeNodesInfoVM
                 // Double-tab opening providers hold more providers inside parameter values, and
                 // those are renamed by the same rules. Parameters whose value is not a provider
                 // collection are ignored.
-                if (ruleParameterExtendedProvider is DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
+                if (ruleParameterExtendedProvider is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                 {
                   try
                   {
-                    foreach (DradeTia.Revit.FramingExtensions4D.Forms.RP.RuleParameterExtended ruleParameter in (Collection<DradeTia.Revit.FramingExtensions4D.Forms.RP.RuleParameterExtended>) doubleTabProvider.RuleParameters)
+                    foreach (RuleParameterExtended ruleParameter in doubleTabProvider.RuleParameters)
                     {
-                      if (ruleParameter.ValueObject is ObservableCollectionEx<DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider> extendedProviders)
+                      if (ruleParameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> extendedProviders)
                       {
-                        foreach (DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider parameterExtendedProvider in (Collection<DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider>) extendedProviders)
+                        foreach (IRuleParameterExtendedProvider parameterExtendedProvider in extendedProviders)
                         {
                           if (parameterExtendedProvider != null && parameterExtendedProvider.TAG != "CustomHeaderSill" && parameterExtendedProvider.TAG != "CustomDisplayName")
                           {
                             string tabName = this.GetTabName(this.Ct, parameterExtendedProvider.TAG, parameterExtendedProvider.GroupName, parameterExtendedProvider.StudsType, mt);
-                            if (parameterExtendedProvider is DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM noggingInfoVm2)
-                              parameterExtendedProvider.DisplayName = tabName + DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(noggingInfoVm2.Index);
-                            else if (parameterExtendedProvider is DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm noggingBlockVm2)
-                              parameterExtendedProvider.DisplayName = tabName + noggingBlockVm2.GetIndexString();
+                            if (parameterExtendedProvider is NoggingInfoVM innerNoggingInfoVm)
+                              parameterExtendedProvider.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(innerNoggingInfoVm.Index);
+                            else if (parameterExtendedProvider is NoggingBlockVm innerNoggingBlockVm)
+                              parameterExtendedProvider.DisplayName = tabName + innerNoggingBlockVm.GetIndexString();
                             else
                               parameterExtendedProvider.DisplayName = tabName;
                           }
@@ -1279,13 +1281,13 @@ public class TreeNodesInfoVM
     /// the group name when the stud type is INVALID, when the lookup returns blank or whitespace,
     /// or when the lookup throws.
     /// </summary>
-    private string GetTabName(DradeTia.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct, string tabTag, string defaultValue, DradeTia.Revit.FramingExtensions4D.Classes.Mark.StudType st, StructuralMaterialType mt)
+    private string GetTabName(ConfigurationType ct, string tabTag, string defaultValue, StudType st, StructuralMaterialType mt)
     {
       try
       {
-        if (st != DradeTia.Revit.FramingExtensions4D.Classes.Mark.StudType.INVALID)
+        if (st != StudType.INVALID)
         {
-          string enumName = DradeTia.Revit.FramingExtensions4D.Classes.Mark.StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+          string enumName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
           if (!string.IsNullOrWhiteSpace(enumName))
             return enumName;
         }
