@@ -178,30 +178,30 @@ namespace DradeTia.Utilities.AppDomainUtils
 
             // Combining first and then splitting again moves any sub-folders in FileName into the
             // folder part, so "x\y.xml" ends up in the folder with "x" added.
-            string ds = Path.Combine(folder, FileName);
-            string FileName1 = Path.GetFileName(ds);
-            folder = Path.GetDirectoryName(ds);
+            string filePathInFolder = Path.Combine(folder, FileName);
+            string fileNameOnly = Path.GetFileName(filePathInFolder);
+            folder = Path.GetDirectoryName(filePathInFolder);
 
-            string folder2 = Path.Combine(appData, folder);
+            string fullFolder = Path.Combine(appData, folder);
 
-            if (!Directory.Exists(folder2))
+            if (!Directory.Exists(fullFolder))
             {
                 // Creates the folders one level at a time, starting below AppData.
-                string[] s = folder.Split('\\');
-                string folderTem = appData;
+                string[] folderNames = folder.Split('\\');
+                string currentFolder = appData;
 
-                foreach (string ss in s)
+                foreach (string folderName in folderNames)
                 {
-                    folderTem = Path.Combine(folderTem, ss);
-                    if (!Directory.Exists(folderTem))
+                    currentFolder = Path.Combine(currentFolder, folderName);
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(folderTem);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
 
             
-            string filePath = folder2 + "\\" + FileName1;
+            string filePath = fullFolder + "\\" + fileNameOnly;
             if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
@@ -217,15 +217,15 @@ namespace DradeTia.Utilities.AppDomainUtils
                         }
                         catch (Exception)
                         {
-                            int tem = 1;
+                            int index = 1;
                             do
                             {
-                                // The index uses the original FileName and not FileName1. If
+                                // The index uses the original FileName and not fileNameOnly. If
                                 // FileName contained a folder, that folder is dropped from the
                                 // indexed path.
-                                string f1 = Path.GetFileNameWithoutExtension(FileName) + tem + Path.GetExtension(FileName);
-                                filePath = Path.Combine(folder2, f1);
-                                tem += 1;
+                                string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + index + Path.GetExtension(FileName);
+                                filePath = Path.Combine(fullFolder, indexedFileName);
+                                index += 1;
                             }
                             while (File.Exists(filePath));
                         }
@@ -235,8 +235,8 @@ namespace DradeTia.Utilities.AppDomainUtils
                         int i = 1;
                         do
                         {
-                            string f1 = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
-                            filePath = Path.Combine(folder2, f1);
+                            string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + i + Path.GetExtension(FileName);
+                            filePath = Path.Combine(fullFolder, indexedFileName);
                             ++i;
                         }
                         while (File.Exists(filePath));
@@ -258,15 +258,15 @@ namespace DradeTia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(folder))
             {
-                string[] s = Folder.Split('\\');
-                string folder2 = localAppData;
+                string[] folderNames = Folder.Split('\\');
+                string currentFolder = localAppData;
                 
-                for (int i = 0; i <= s.Length - 1; i++)
+                for (int i = 0; i <= folderNames.Length - 1; i++)
                 {
-                    folder2 = folder2 + "\\" + s[i];
-                    if (!Directory.Exists(folder2))
+                    currentFolder = currentFolder + "\\" + folderNames[i];
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(folder2);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -296,15 +296,15 @@ namespace DradeTia.Utilities.AppDomainUtils
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
-                string[] s = FileName.Split('\\');
-                string folder2 = Folder;
+                string[] folderNames = FileName.Split('\\');
+                string currentFolder = Folder;
                 
-                for (int i = 0; i < s.Length - 1; i++)
+                for (int i = 0; i < folderNames.Length - 1; i++)
                 {
-                    folder2 = folder2 + "\\" + s[i];
-                    if (!Directory.Exists(folder2))
+                    currentFolder = currentFolder + "\\" + folderNames[i];
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(folder2);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -325,12 +325,12 @@ namespace DradeTia.Utilities.AppDomainUtils
                         }
                         catch (Exception)
                         {
-                            int tem = 1;
+                            int index = 1;
                             do
                             {
-                                string f1 = Path.ChangeExtension(FileName, null) + tem + Path.GetExtension(FileName);
-                                filePath = Path.Combine(folder, f1);
-                                tem = tem + 1;
+                                string indexedFileName = Path.ChangeExtension(FileName, null) + index + Path.GetExtension(FileName);
+                                filePath = Path.Combine(folder, indexedFileName);
+                                index = index + 1;
                             }
                             while (File.Exists(filePath));
                         }
@@ -340,8 +340,8 @@ namespace DradeTia.Utilities.AppDomainUtils
                         int i = 1;
                         do
                         {
-                            string f1 = Path.ChangeExtension(FileName, null) + i + Path.GetExtension(FileName);
-                            filePath = Path.Combine(folder, f1);
+                            string indexedFileName = Path.ChangeExtension(FileName, null) + i + Path.GetExtension(FileName);
+                            filePath = Path.Combine(folder, indexedFileName);
                             i = i + 1;
                         }
                         while (File.Exists(filePath));
@@ -371,16 +371,16 @@ namespace DradeTia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(folderPath))
             {
-                string[] s = FolderName.Split('\\');
-                var folder2 = Folder;
+                string[] folderNames = FolderName.Split('\\');
+                var currentFolder = Folder;
 
-                for (int i = 0; i <= s.Length - 1; i++)
+                for (int i = 0; i <= folderNames.Length - 1; i++)
                 {
-                    folder2 = folder2 + "\\" + s[i];
+                    currentFolder = currentFolder + "\\" + folderNames[i];
                     
-                    if (!Directory.Exists(folder2))
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(folder2);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -403,15 +403,15 @@ namespace DradeTia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(folder))
             {
-                string[] s = productFolder.Split('\\');
-                string folder2 = appData;
+                string[] folderNames = productFolder.Split('\\');
+                string currentFolder = appData;
 
-                for (int i = 0; i <= s.Length - 1; i++)
+                for (int i = 0; i <= folderNames.Length - 1; i++)
                 {
-                    folder2 = folder2 + "\\" + s[i];
-                    if (!Directory.Exists(folder2))
+                    currentFolder = currentFolder + "\\" + folderNames[i];
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(folder2);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -431,12 +431,12 @@ namespace DradeTia.Utilities.AppDomainUtils
                         }
                         catch (Exception)
                         {
-                            int tem = 1;
+                            int index = 1;
                             do
                             {
-                                string f1 = Path.ChangeExtension(FileName, null) + tem + Path.GetExtension(FileName);
-                                filePath = Path.Combine(folder, f1);
-                                tem = tem + 1;
+                                string indexedFileName = Path.ChangeExtension(FileName, null) + index + Path.GetExtension(FileName);
+                                filePath = Path.Combine(folder, indexedFileName);
+                                index = index + 1;
                             }
                             while (File.Exists(filePath));
                         }
@@ -446,8 +446,8 @@ namespace DradeTia.Utilities.AppDomainUtils
                         int i = 1;
                         do
                         {
-                            string f1 = Path.ChangeExtension(FileName, null) + i + Path.GetExtension(FileName);
-                            filePath = Path.Combine(folder, f1);
+                            string indexedFileName = Path.ChangeExtension(FileName, null) + i + Path.GetExtension(FileName);
+                            filePath = Path.Combine(folder, indexedFileName);
                             i = i + 1;
                         }
                         while (File.Exists(filePath));
@@ -473,14 +473,14 @@ namespace DradeTia.Utilities.AppDomainUtils
             string folder = Path.Combine(appData, productSubProductFolder);
             if (!Directory.Exists(folder))
             {
-                string[] s = productSubProductFolder.Split('\\');
-                string folder2 = appData;
-                for (int i = 0; i <= s.Length - 1; i++)
+                string[] folderNames = productSubProductFolder.Split('\\');
+                string currentFolder = appData;
+                for (int i = 0; i <= folderNames.Length - 1; i++)
                 {
-                    folder2 = folder2 + "\\" + s[i];
-                    if (!Directory.Exists(folder2))
+                    currentFolder = currentFolder + "\\" + folderNames[i];
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(folder2);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -561,12 +561,12 @@ namespace DradeTia.Utilities.AppDomainUtils
                         }
                         catch (Exception)
                         {
-                            int tem = 1;
+                            int index = 1;
                             do
                             {
-                                string f1 = Path.ChangeExtension(FileName, null) + tem + Path.GetExtension(FileName);
-                                path = Path.Combine(folder, f1);
-                                tem = tem + 1;
+                                string indexedFileName = Path.ChangeExtension(FileName, null) + index + Path.GetExtension(FileName);
+                                path = Path.Combine(folder, indexedFileName);
+                                index = index + 1;
                             }
                             while (File.Exists(path));
                         }
@@ -576,8 +576,8 @@ namespace DradeTia.Utilities.AppDomainUtils
                         int i = 1;
                         do
                         {
-                            string f1 = Path.ChangeExtension(FileName, null) + i + Path.GetExtension(FileName);
-                            path = Path.Combine(folder, f1);
+                            string indexedFileName = Path.ChangeExtension(FileName, null) + i + Path.GetExtension(FileName);
+                            path = Path.Combine(folder, indexedFileName);
                             i = i + 1;
                         }
                         while (File.Exists(path));
@@ -820,9 +820,9 @@ namespace DradeTia.Utilities.AppDomainUtils
         {
             RemoveFromLibraryPath(application, displayName);
 
-            var lalalal = application.ControlledApplication.GetLibraryPaths();
+            var libraryPaths = application.ControlledApplication.GetLibraryPaths();
             displayName = "T4B " + displayName;
-            foreach (var kv in lalalal)
+            foreach (var kv in libraryPaths)
             {
                 if (kv.Key.Equals(displayName))
                 {
@@ -830,17 +830,17 @@ namespace DradeTia.Utilities.AppDomainUtils
                     {
                         // The method returns right after changing the dictionary, so the
                         // enumeration is never continued after the change.
-                        lalalal.Remove(kv);
-                        lalalal.Add(displayName, libraryPath);
-                        application.ControlledApplication.SetLibraryPaths(lalalal);
+                        libraryPaths.Remove(kv);
+                        libraryPaths.Add(displayName, libraryPath);
+                        application.ControlledApplication.SetLibraryPaths(libraryPaths);
                     }
                     return;
                 }
             }
 
-            lalalal.Add(displayName, libraryPath);
+            libraryPaths.Add(displayName, libraryPath);
 
-            application.ControlledApplication.SetLibraryPaths(lalalal);
+            application.ControlledApplication.SetLibraryPaths(libraryPaths);
         }
         
         public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)        
@@ -854,31 +854,31 @@ namespace DradeTia.Utilities.AppDomainUtils
         {
             try
             {
-                var gg = application.ControlledApplication.GetLibraryPaths();
+                var libraryPaths = application.ControlledApplication.GetLibraryPaths();
                 var newDisplayName = "T4B " + displayName;
                 bool needToRemove = false;
-                if (gg.ContainsKey(displayName))
+                if (libraryPaths.ContainsKey(displayName))
                 {
-                    gg.Remove(displayName);
+                    libraryPaths.Remove(displayName);
                     needToRemove = true;
                 }
 
-                if (gg.ContainsKey(newDisplayName))
+                if (libraryPaths.ContainsKey(newDisplayName))
                 {
-                    gg.Remove(newDisplayName);
+                    libraryPaths.Remove(newDisplayName);
                     needToRemove = true;
                 }
 
                 newDisplayName = "T4R " + displayName;
-                if (gg.ContainsKey(newDisplayName))
+                if (libraryPaths.ContainsKey(newDisplayName))
                 {
-                    gg.Remove(newDisplayName);
+                    libraryPaths.Remove(newDisplayName);
                     needToRemove = true;
                 }
 
                 if (needToRemove)
                 {
-                    application.ControlledApplication.SetLibraryPaths(gg);
+                    application.ControlledApplication.SetLibraryPaths(libraryPaths);
                 }
             }
             catch

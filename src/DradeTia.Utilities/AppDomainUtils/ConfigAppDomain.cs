@@ -13,7 +13,7 @@ namespace DradeTia.Utilities.AppDomainUtils
         public static string SmartDockVendorDomainKey = "SmartDockVendorDomainValue";
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH73.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH73.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -27,7 +27,7 @@ namespace DradeTia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsH73.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH73.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -43,7 +43,7 @@ namespace DradeTia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("DradeTia.Domain.LibraryPath", "").ToString();
+                return GetValue("DradeTia.Domain.LibraryPath", "");
             }
             catch {}
             return "";
@@ -53,7 +53,7 @@ namespace DradeTia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch { }
             return "";
@@ -170,7 +170,7 @@ namespace DradeTia.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.ComponentDisplayName", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -180,7 +180,7 @@ namespace DradeTia.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.ActiveFunction", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.ActiveFunction", "");
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace DradeTia.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.ComponentName", "tools4revit").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -198,7 +198,7 @@ namespace DradeTia.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.DisplayVersion", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -208,7 +208,7 @@ namespace DradeTia.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.ProgramDataForlder", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH73.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
