@@ -15,7 +15,7 @@ namespace DradeTia.Revit.TrussRT
     public partial class Core
     {
         /// <summary>
-        /// Passes on only the first matching grid instance in the selection; anyElement stays null
+        /// Passes on only the first matching grid instance in the selection; gridInstance stays null
         /// when nothing matches, and that null still goes to the overload.
         /// </summary>
         private void Modify3DGrid(bool auto, string trussmode)
@@ -23,24 +23,22 @@ namespace DradeTia.Revit.TrussRT
             Ac.Mui.MuiProgress.Status("Reading model...");
 
             var allElems = SelectionUtils.GetSelectionElements(uiApp.ActiveUIDocument);                 //Выбираем все элементы в выделении
-            FamilyInstance? anyElement = null;
+            FamilyInstance? gridInstance = null;
 
             foreach (var e in allElems)                                                                      //и для каждого
             {
-                if (e is FamilyInstance)
+                if (e is FamilyInstance fi)
                 {
-                    var fi = (FamilyInstance)e;
-
                     // The match is by family name prefix, so every family whose name begins with
                     // FAMILY_GRID_LEFTPART counts as a grid.
                     if (StringUtils.CompareByLeft(fi.Symbol.Family.Name, FAMILY_GRID_LEFTPART))        //и если имя его семейства начинается с FAMILY_GRID_LEFTPART
                     {
                         // Stop at the first match, so further grids in the selection are ignored.
-                        anyElement = fi; break;
+                        gridInstance = fi; break;
                     }
                 }
             }
-            Modify3DGrid(anyElement, auto, trussmode);
+            Modify3DGrid(gridInstance, auto, trussmode);
         }
 
         

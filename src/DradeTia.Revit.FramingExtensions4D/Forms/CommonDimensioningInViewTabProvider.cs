@@ -31,26 +31,26 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             try
             {
                 
-                string ss ="CommonDimensioning";
+                string imageName ="CommonDimensioning";
 
                 if (settings.MainElementPriorities.Front())
                 {
-                    ss = $"{ss}F";
+                    imageName = $"{imageName}F";
                 }
                 if (settings.MainElementPriorities.Side())
                 {
-                    ss = $"{ss}S";
+                    imageName = $"{imageName}S";
                 }
                 if (settings.MainElementPriorities.Back())
                 {
-                    ss = $"{ss}B";
+                    imageName = $"{imageName}B";
                 }
 
                  
 
-                ss =$"{ss}.png";
+                imageName =$"{imageName}.png";
 
-                this.TabInnerImage = $@"..\Resources\Images\SM\Tabs\{ss}";
+                this.TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
 
             }catch(Exception ex)
             {

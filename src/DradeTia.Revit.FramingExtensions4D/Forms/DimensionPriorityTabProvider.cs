@@ -35,46 +35,46 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             {
                 // This base name is kept when nothing is selected or the item type has no case, so
                 // the plain side image is shown.
-                string ss = "DimensionPrioritySide";
+                string imageName = "DimensionPrioritySide";
                 try
                 {
 
                     // Find returns only the first selected entry. When several entries are
                     // selected, the later ones do not affect the image.
-                    var lo = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
-                    if (lo != null)
+                    var selectedPriority = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
+                    if (selectedPriority != null)
                     {
-                        switch (lo.Item)
+                        switch (selectedPriority.Item)
                         {
                             case (DimensionableItemType.Hole):
-                                ss = $"{ss}HE";
+                                imageName = $"{imageName}HE";
                                 break;
                             case (DimensionableItemType.OpeningOnly):
-                                ss = $"{ss}OO";
+                                imageName = $"{imageName}OO";
                                 break;
                             case (DimensionableItemType.House):
-                                ss = $"{ss}HH";
+                                imageName = $"{imageName}HH";
                                 break;
                             case (DimensionableItemType.RafterSeat) :
-                                ss = $"{ss}RB";
+                                imageName = $"{imageName}RB";
                                 break;
                             case (DimensionableItemType.WallSection) :
-                                ss = $"{ss}WS";
+                                imageName = $"{imageName}WS";
                                 break;
                             case (DimensionableItemType.ProfileChange) :
-                                ss = $"{ss}PC";
+                                imageName = $"{imageName}PC";
                                 break;
                             case (DimensionableItemType.Notch) :
-                                ss = $"{ss}HE";
+                                imageName = $"{imageName}HE";
                                 break;
                             case (DimensionableItemType.TendoneLink) :
-                                ss = $"{ss}TD";
+                                imageName = $"{imageName}TD";
                                 break;
                             case (DimensionableItemType.StandardCut) :
-                                ss = $"{ss}SC";
+                                imageName = $"{imageName}SC";
                                 break;
                             case (DimensionableItemType.NonStandardCut):
-                                ss = $"{ss}NC";
+                                imageName = $"{imageName}NC";
                                 break;
                         }
 
@@ -88,7 +88,7 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
 
                 // This assignment sits outside the inner try, so a failure while reading the
                 // selection still falls back to the base image.
-                TabOutterImage = $@"pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\{ss}.png";
+                TabOutterImage = $@"pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\TabSide\{imageName}.png";
 
             }
             catch (Exception ex)

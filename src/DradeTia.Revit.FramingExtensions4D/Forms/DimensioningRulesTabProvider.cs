@@ -26,20 +26,20 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             try
             {
 
-                string ss = "DimensioningRules";
+                string imageName = "DimensioningRules";
 
                 if (settings.PositioningRule == DimensionPositioningRules.Regular)
                 {
-                    ss = $"{ss}TL";
+                    imageName = $"{imageName}TL";
                 }
                 if (settings.PositioningRule == DimensionPositioningRules.NonStandart)
                 {
-                    ss = $"{ss}NS";
+                    imageName = $"{imageName}NS";
                 }
 
-                ss = $"{ss}.png";
+                imageName = $"{imageName}.png";
 
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{ss}";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
 
             }
             catch (Exception ex)

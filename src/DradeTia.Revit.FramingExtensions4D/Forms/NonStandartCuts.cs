@@ -26,24 +26,24 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             try
             {
 
-                string ss = "NonStandartCuts";
+                string imageName = "NonStandartCuts";
 
                 if (settings.PositioningRule == DimensionPositioningRules.Regular)
                 {
-                    ss = $"{ss}TL";
+                    imageName = $"{imageName}TL";
                 }    else if (settings.PositioningRule == DimensionPositioningRules.NonStandart)
                 {
-                    ss = $"{ss}NS";
+                    imageName = $"{imageName}NS";
                 }
 
                 if (settings.JoinNonStandartCuts)
                 {
-                    ss = $"{ss}J";
+                    imageName = $"{imageName}J";
                 }
 
-                ss = $"{ss}.png";
+                imageName = $"{imageName}.png";
 
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{ss}";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
 
             }
             catch (Exception ex)
@@ -74,29 +74,29 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             try
             {
 
-                string ss = "StandartCuts";
+                string imageName = "StandartCuts";
 
                 if (settings.PositioningRule == DimensionPositioningRules.Regular)
                 {
-                    ss = $"{ss}TL";
+                    imageName = $"{imageName}TL";
                 }
                 else if (settings.PositioningRule == DimensionPositioningRules.NonStandart)
                 {
-                    ss = $"{ss}NS";
+                    imageName = $"{imageName}NS";
                 }
 
                 if (settings.JoinStandartAndNonStandartCuts)
                 {
-                    ss = $"{ss}JALL";
+                    imageName = $"{imageName}JALL";
                 }else if (settings.JoinStandartCuts)
                 {
-                    ss = $"{ss}J";
+                    imageName = $"{imageName}J";
                 }
 
 
-                ss = $"{ss}.png";
+                imageName = $"{imageName}.png";
 
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{ss}";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
 
             }
             catch (Exception ex)
@@ -125,35 +125,35 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             try
             {
 
-                string ss = "Openings";
+                string imageName = "Openings";
 
                 if (settings.PositioningRule == DimensionPositioningRules.Regular)
                 {
-                    ss = $"{ss}TL";
+                    imageName = $"{imageName}TL";
                 }
                 else if (settings.PositioningRule == DimensionPositioningRules.NonStandart)
                 {
-                    ss = $"{ss}NS";
+                    imageName = $"{imageName}NS";
                 }
 
                 if (settings.JoinOpeningsInOneLine)
                 {
-                    ss = $"{ss}J";
+                    imageName = $"{imageName}J";
                 }
 
                 // A threshold above 4 selects "DO", and 4 or less selects "DC". For example,
                 // Regular, not joined, with threshold 5 gives "OpeningsTLDO.png".
                 if (settings.CutIsOpeningIfBiggerThen>4) {
-                    ss = $"{ss}DO";
+                    imageName = $"{imageName}DO";
                         }
                 else {
-                    ss = $"{ss}DC";
+                    imageName = $"{imageName}DC";
 
                 }
 
-                ss = $"{ss}.png";
+                imageName = $"{imageName}.png";
 
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{ss}";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
 
             }
             catch (Exception ex)
@@ -183,20 +183,20 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             try
             {
 
-                string ss = "JointDimensions";
+                string imageName = "JointDimensions";
                 // "J" is added when splitting on equality is on, giving "JointDimensionsJ.png".
                 // Otherwise the image is "JointDimensions.png".
                 if (settings.MainElementSplitOnEquality.SplitDimensionsOnEquality)
                 {
-                    ss = $"{ss}J";
+                    imageName = $"{imageName}J";
                 }
 
                
 
 
-                ss = $"{ss}.png";
+                imageName = $"{imageName}.png";
 
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{ss}";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
 
             }
             catch (Exception ex)

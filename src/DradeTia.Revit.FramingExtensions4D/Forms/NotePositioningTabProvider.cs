@@ -30,7 +30,7 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             try
             {
 
-                string ss = "NotePositioning";
+                string imageName = "NotePositioning";
 
                 // The side flags are ignored unless underlines are turned on. Corner joining is
                 // checked separately.
@@ -39,31 +39,31 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
 
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineTop)
                     {
-                        ss = $"{ss}T";
+                        imageName = $"{imageName}T";
                     }
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineBottom)
                     {
-                        ss = $"{ss}B";
+                        imageName = $"{imageName}B";
                     }
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineLeft)
                     {
-                        ss = $"{ss}L";
+                        imageName = $"{imageName}L";
                     }
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineRight)
                     {
-                        ss = $"{ss}R";
+                        imageName = $"{imageName}R";
                     }
 
                 }
 
                 if (settings.DimesnionPrioritys.NotePositioningSettings.JoinDimensionCorners)
                 {
-                    ss = $"{ss}C";
+                    imageName = $"{imageName}C";
                 }
 
-                ss = $"{ss}.png";
+                imageName = $"{imageName}.png";
 
-                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{ss}";
+                TabInnerImage = $@"..\Resources\Images\SM\Tabs\{imageName}";
 
             }
             catch (Exception ex)

@@ -56,14 +56,14 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
             // This runs after the subscriptions. It builds the tree and then does the first image
             // refresh.
-            TestInit();
+            InitTreeNodes();
         }
 
         /// <summary>
         /// Builds four nodes in display order: main element geometry with six tabs, smart
         /// dimensions, dimensioning priority, and note positioning.
         /// </summary>
-        void TestInit()
+        void InitTreeNodes()
         {
 
             CommonDimensioningInViewTabProvider jm = new CommonDimensioningInViewTabProvider();
@@ -102,9 +102,9 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms
             string treeNodeDisplayName3 = "Note Positioning";
             ObservableCollectionEx<ITreeViewTabProvider> oc3 = new ObservableCollectionEx<ITreeViewTabProvider>()
                { jm3 };
-            TreeViewNodeProvider tvn33 = new TreeViewNodeProvider(treeNodeDisplayName3, oc3, "DimPriority");
-            tvn33.ImageResourceName = @"pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\NotePositioning.png";
-            TreeNodes.Add(tvn33);
+            TreeViewNodeProvider tvn3 = new TreeViewNodeProvider(treeNodeDisplayName3, oc3, "DimPriority");
+            tvn3.ImageResourceName = @"pack://application:,,,/DradeTia.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\NotePositioning.png";
+            TreeNodes.Add(tvn3);
 
             // The first refresh passes no sender, so every tab shows the image for the current
             // settings before any change event fires.

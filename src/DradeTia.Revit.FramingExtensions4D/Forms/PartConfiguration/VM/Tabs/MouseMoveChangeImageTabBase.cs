@@ -207,10 +207,8 @@ namespace DradeTia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             {
                 if (param != null)
                 {
-                    if (param is UiGroupCaption)
+                    if (param is UiGroupCaption dataContext)
                     {
-                        var dataContext = param as UiGroupCaption;
-
                         if (!String.IsNullOrWhiteSpace(dataContext.DisplayImage))
                         {
                             SetPrimaryImage(dataContext.DisplayImage);
