@@ -20,7 +20,7 @@ public class LocalizationTests
         Assert.Equal("2 of 3", Localization.GetString(Tests, "testFormat", new object[] { 2, 3 }));
         Assert.Equal("name 2", Localization.GetString(Tests, "name {0}", new object[] { 2 }));
 
-        // 005 holds no texts: both its lookups fall back, not to the caller's texts.
+        // SmartBrowser.Mui holds no texts: both its lookups fall back, not to the caller's texts.
         Assert.Equal("default", SmartBrowserMui.GetString("testCaption", "default"));
         Assert.Equal("", SmartBrowserMui.GetString("testCaption"));
         Assert.Equal("testFormat", SmartBrowserMui.GetString("testFormat", new object[] { 2, 3 }));
